@@ -2,9 +2,6 @@ using System;
 using Thrift;
 using Thrift.Transport;
 using Thrift.Protocol;
-using Net;
-using Util;
-using Process;
 using System.Collections.Generic;
 using System.Net;
 using System.IO;
@@ -80,7 +77,7 @@ namespace ixriRia
 
 				var jsonRequest=JsonConvert.SerializeObject(request);
 
-				jsonRequest=jsonRequest.Replace("param","params");
+				jsonRequest=jsonRequest.Replace("\"param\":","\"params\":");
 
 				var responseFromServer=Request.CallWebMethodJsonData(url, jsonRequest);
 				JObject responseParsed=JObject.Parse(responseFromServer);
@@ -118,7 +115,7 @@ namespace ixriRia
 
 				var jsonRequest=JsonConvert.SerializeObject(request);
 
-				jsonRequest=jsonRequest.Replace("param","params");
+				jsonRequest=jsonRequest.Replace("\"param\":","\"params\":");
 
 				var responseFromServer=Request.CallWebMethodJsonData(url, jsonRequest);
 				
@@ -516,6 +513,49 @@ namespace ixriRia
 		}
 
 
+		public List<TFdr> get_personal_fdrlist (string token,string type="all",string query="",string page="1",string limit="200",string start="0")
+		{
+
+			var url=urlcommon+"get_personal_fdrlist";
+
+			NameValueCollection param=new NameValueCollection();
+			param.Add("token",token);
+			param.Add("type",type);
+			param.Add("limit",limit);
+			param.Add("start",start);
+			param.Add("page",page);
+			param.Add("dir","DESC");
+			param.Add("sort","date");
+
+			if(!string.IsNullOrEmpty(query)){
+				param.Add("query",query);
+			}
+
+
+			try {
+
+				string responseFromServer=Request.CallWebMethod(url,param);
+
+				var data=Request.getJsonData(responseFromServer);
+
+				List<TFdr> report = JsonConvert.DeserializeObject<List<TFdr>>(data);
+
+
+				return report; 
+
+
+
+			}catch (WebException se) {
+				throw new WebException(se.Message,se);
+			} catch (Exception ex) {
+				throw new Exception(ex.Message,ex);
+			}
+
+
+
+		}
+
+
 }
 
 
@@ -860,6 +900,128 @@ namespace ixriRia
 	}
 
 
+	public class DialerService
+	{
+
+		private string ip;
+
+
+		private string urlcommon="";
+
+
+
+		public DialerService (string ipHost)
+		{
+
+			ip = ipHost;
+			urlcommon="http://"+ip+"/jsondata/extjs/dialerHandler/"; 
+
+
+		}
+
+
+
+		public bool click_and_dial (string token, string number)
+		{
+
+			var url=urlcommon+"click_and_dial";
+
+			NameValueCollection param=new NameValueCollection();
+			param.Add("token",token);
+			param.Add("number",number);
+
+
+			try {
+
+				string responseFromServer=Request.CallWebMethod(url,param);
+
+				GenericResponse response=Request.getGenericResponse(responseFromServer);
+
+
+				return response.success; 
+
+			}catch (WebException se) {
+				throw new WebException(se.Message,se);
+			} catch (Exception ex) {
+				throw new Exception(ex.Message,ex);
+			}
+
+
+		}
+
+
+	}
+
+
+	public class PresenceService
+	{
+
+		private string ip;
+
+
+		private string urlcommon="";
+
+
+
+		public PresenceService (string ipHost)
+		{
+
+			ip = ipHost;
+			urlcommon="http://"+ip+"/jsondata/extjs/presenceHandler/"; 
+
+
+		}
+
+
+
+		public List<TPresence> get_presence_info_for_domain (string token,string query="",string page="1",string limit="200",string start="0")
+		{
+
+			var url=urlcommon+"get_presence_info_for_domain";
+
+			NameValueCollection param=new NameValueCollection();
+			param.Add("token",token);
+			param.Add("limit",limit);
+			param.Add("start",start);
+			param.Add("page",page);
+
+			if(!string.IsNullOrEmpty(query)){
+				param.Add("query",query);
+			}
+
+
+			try {
+
+				string responseFromServer=Request.CallWebMethod(url,param);
+
+				var data=Request.getJsonData(responseFromServer);
+
+				List<TPresence> presences = JsonConvert.DeserializeObject<List<TPresence>>(data);
+
+
+				return presences; 
+
+			}catch (WebException se) {
+				throw new WebException(se.Message,se);
+			} catch (Exception ex) {
+				throw new Exception(ex.Message,ex);
+			}
+
+
+		}
+
+
+	}
+
+
+	public class GenericResponse
+	{
+		public bool success { get; set; }
+
+		public string message { get; set; }
+	}
+
+
 	public static class Request{
 
 
@@ -937,12 +1099,12 @@ namespace ixriRia
 
 			
 				var httpResponse = httpWebRequest.GetResponse();
-				Stream dataStream = httpWebRequest.GetRequestStream();
-				dataStream = httpResponse.GetResponseStream ();
+				Stream dataStream = httpResponse.GetResponseStream ();
 				
 				StreamReader reader = new StreamReader(dataStream);
 				
 				string responseFromServer = reader.ReadToEnd();
+				httpResponse.Close();
 				
 				return responseFromServer;
 				
@@ -952,6 +1114,19 @@ namespace ixriRia
 			} catch (Exception ex) {
 				throw new Exception(ex.Message,ex);
 			} finally {
+			}
+		}
+
+		public static GenericResponse getGenericResponse (string responseFromServer)
+		{
+			try {
+
+				return JsonConvert.DeserializeObject<GenericResponse>(responseFromServer);
+
+			} catch (Exception ex) {
+
+				throw new Exception(ex.Message);
+
 			}
 		}
 
