@@ -1,4 +1,3 @@
-using System.Windows.Controls.Primitives;
 namespace IxveLix
 {
     /// <summary>

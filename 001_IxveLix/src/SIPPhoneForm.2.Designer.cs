@@ -1,17 +1,11 @@
 namespace IxveLix
 {
-    using vsutilitydll;
-    using voidsutilitydll;
     using System;
     using System.Windows.Forms;
     using System.Windows.Media.Animation;
     using System.Windows.Media;
     using System.Windows;
-    using agsxmpp;
     using System.Windows.Interop;
-    using Microsoft.WindowsAPICodePack.Shell;
-    using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
-using vsphonedll;
     
     partial class SIPPhoneForm
     {
@@ -861,7 +855,7 @@ using vsphonedll;
             // 
             // contactsBindingSource
             // 
-            this.contactsBindingSource.DataSource = typeof(voidsutilitydll.Contacts);
+            this.contactsBindingSource.DataSource = typeof(Contacts);
             // 
             // contactSearchtextBox
             // 
@@ -1121,7 +1115,7 @@ using vsphonedll;
             // 
             // faxOutboundBindingSource
             // 
-            this.faxOutboundBindingSource.DataSource = typeof(voidsutilitydll.Fax);
+            this.faxOutboundBindingSource.DataSource = typeof(Fax);
             // 
             // resetSearchFaxInButton
             // 
@@ -1249,7 +1243,7 @@ using vsphonedll;
             // 
             // faxInboundBindingSource
             // 
-            this.faxInboundBindingSource.DataSource = typeof(voidsutilitydll.Fax);
+            this.faxInboundBindingSource.DataSource = typeof(Fax);
             // 
             // UpdateGridbutton
             // 
@@ -1362,7 +1356,7 @@ using vsphonedll;
             // 
             // callsBindingSource
             // 
-            this.callsBindingSource.DataSource = typeof(voidsutilitydll.Calls);
+            this.callsBindingSource.DataSource = typeof(Calls);
             // 
             // callTypecomboBox
             // 
@@ -2539,7 +2533,7 @@ using vsphonedll;
             // 
             // contactsBindingSource1
             // 
-            this.contactsBindingSource1.DataSource = typeof(voidsutilitydll.Contacts);
+            this.contactsBindingSource1.DataSource = typeof(Contacts);
             this.contactsBindingSource1.CurrentChanged += new System.EventHandler(this.contactsBindingSource1_CurrentChanged);
             // 
             // SIPPhoneForm
@@ -2655,173 +2649,14 @@ using vsphonedll;
 
         #endregion
 
-        private System.Windows.Forms.ToolStripContainer toolStripContainer1;
-        private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ContextMenuStrip iconcontextMenuStrip;
-        private System.Windows.Forms.ToolStripMenuItem closetoolStripMenuItem;
-        
-        private System.Windows.Forms.ToolStripMenuItem settingtoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showtoolStripMenuItem;
-
-
-        private System.Windows.Forms.Timer timerSearch;
-
-        private System.Windows.Forms.TrackBar spkVolume;
-
-        private System.Windows.Forms.TabControl tabControl;
-        private System.Windows.Forms.TabPage IMtabPage;
-        private System.Windows.Forms.Panel panelIM;
-
-        private System.Windows.Forms.GroupBox groupBox3;
-        private System.Windows.Forms.ImageList imageList1;
-        private System.Windows.Forms.ComboBox SimcomboBox;
-        private System.Windows.Forms.Button smsSendbutton;
-        private System.Windows.Forms.Label numofcharslabel;
-
-        private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.Button searchSmsRecipientsButton;
-        private System.Windows.Forms.TextBox smsBodytextBox;
-        private System.Windows.Forms.Button addSmsRecipientbutton;
-
-        private System.Windows.Forms.Panel panelIntestazione;
-
-        private System.Windows.Forms.MenuStrip menuStrip;
-        private System.Windows.Forms.ToolStripMenuItem SettingstoolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem InfotoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem checkupdatetoolStripMenuItem;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripMenuItem info2toolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
-        private System.Windows.Forms.Button ResetSearchContactbutton;
-        private System.Windows.Forms.TextBox contactSearchtextBox;
-
-        private System.Windows.Forms.ToolStripMenuItem viewtoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem viewSoftIMtoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem viewIMtoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem viewSofttoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem appsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem callsPanelToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem unregisterToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem voicemailToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem FaxReporttoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem SMSReportToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem inviatiToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem ricevutiToolStripMenuItem;
-
-        private System.Windows.Forms.Label label1;
-        private Microsoft.VisualBasic.PowerPacks.ShapeContainer shapeContainer1;
-        private Microsoft.VisualBasic.PowerPacks.LineShape lineShape1;
-        private System.Windows.Forms.Panel panelTitle;
-        private System.Windows.Forms.Button buttonMinimize;
-        private System.Windows.Forms.Button buttonClose;
-        private System.Windows.Forms.Timer timerClock;
-        private System.Windows.Forms.DataGridView ContactsdataGridView;
-        private System.Windows.Forms.DataGridView FaxRecipientsdataGridView;
-
-        private System.Windows.Forms.DataGridView SmsRecipientsdataGridView;
-        private System.Windows.Forms.DataGridView CdrdataGridView;
-        private System.Windows.Forms.DataGridView FdrOutbounddataGridView;
-        private System.Windows.Forms.DataGridView FdrInbounddataGridView;
-        private System.Windows.Forms.Button keypadbutton;
-        private System.Windows.Forms.Button resetAddressbutton;
-        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripRoster;
-        private System.Windows.Forms.ToolStripMenuItem deletetoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem chattoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem renameToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem moveToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem historyToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem sendFileToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem callToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem videoCallToolStripMenuItem;
-        private DataGridViewImageColumn dataGridViewImageColumn1;
-        private DataGridViewImageColumn dataGridViewImageColumn2;
-        private System.Windows.Forms.Timer timercopyAndCall;
-        private System.Windows.Forms.ContextMenuStrip TextBoxContextMenu;
-        private System.Windows.Forms.ToolStripMenuItem cut;
-        private System.Windows.Forms.ToolStripMenuItem copy;
-        private System.Windows.Forms.ToolStripMenuItem paste;
         private System.ComponentModel.BackgroundWorker t;
-        private System.Windows.Forms.OpenFileDialog openFileDialog;
-        private System.Windows.Forms.Timer timerCheckLicense;
-        private System.Windows.Forms.Timer timerStartCheckLicense;
-        private System.Windows.Forms.Timer timerCheckUpdates;
-        private System.Windows.Forms.Button buttonStartHangupVideoCall;
-        private DataGridViewTextBoxColumn nameAndCompanyDataGridViewTextBoxColumn;
-        private DataGridViewTextBoxColumn numberTypeDataGridViewTextBoxColumn;
-        private System.Windows.Forms.Panel Impanel;
-        private System.Windows.Forms.PictureBox imstatuspictureBox;
-        private System.Windows.Forms.PictureBox AvatarpictureBox;
-        private System.Windows.Forms.Timer timersoundbutton;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripCall;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuAudioCall;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuVideoCall;
         private System.Windows.Forms.MonthCalendar monthCalendar;
         private System.Windows.Forms.TextBox calendardatetextBox;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel;
-        private System.Windows.Forms.ImageList imageListStatus;
-        private System.Windows.Forms.Timer timerNotifyIcon;
-        private System.Windows.Forms.Timer timerCheckClipboard;
-        private System.Windows.Forms.Timer timerNotifyCallFailed;
-        private System.Windows.Forms.ImageList imageListIM;
-        private System.Windows.Forms.Timer timerCheckCalendar;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem viewToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem showonlinetoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showOfflinetoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem showAlltoolStripMenuItem;
-        private System.Windows.Forms.Button setStatusbutton;
-        private System.Windows.Forms.Button addGroupbutton;
-        private System.Windows.Forms.Button loginIMButton;
-        private System.Windows.Forms.Button addUserRosterbutton;
-        private System.Windows.Forms.Button logoutIMbutton;
-        private System.Windows.Forms.Label ImUserLabel;
-        private System.Windows.Forms.Timer timerCheckPhoneStatus;
-        private System.ComponentModel.BackgroundWorker backgroundWorkerGetPhoneStatus;
-        private System.Windows.Forms.OpenFileDialog openFileDialog1;
-        private System.ComponentModel.BackgroundWorker backgroundWorkerLoadFaxs;
-        private System.Windows.Forms.Timer timerSearchFax;
-        private System.Windows.Forms.Timer timerSearchFaxOut;
-        private System.Windows.Forms.Panel userpanel;
-        private System.Windows.Forms.Panel Historypanel;
-        private System.Windows.Forms.Panel Phonebookpanel;
-        private System.Windows.Forms.Panel mainbarpanel;
-        private System.Windows.Forms.Panel panelMenu;
-        private System.Windows.Forms.MenuStrip menuStrip2;
-        private System.Windows.Forms.ToolStripMenuItem settingToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem ApptoolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem callsPanelToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem voicemailToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem faxReportToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem smsReportToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem sentToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem receivedToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem infoToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
-        private System.ComponentModel.BackgroundWorker backgroundWorkerLoadPbxUsers;
-        private System.ComponentModel.BackgroundWorker backgroundWorker1;
-        private System.Windows.Forms.Panel panelBottom;
-        private System.ComponentModel.BackgroundWorker backgroundWorkerLoadRosterUsersExtens;
-        private System.Windows.Forms.Panel FaxInpanel;
-        private System.Windows.Forms.Panel FaxOutpanel;
-        private System.Windows.Forms.Panel FaxSendpanel;
-        private System.ComponentModel.BackgroundWorker backgroundWorkerClickAndCall;
-        private System.Windows.Forms.Panel Smspanel;
-        private System.Windows.Forms.Timer InactivityTimer;
-        
-        private System.ComponentModel.BackgroundWorker backgroundWorkerLoadFaxSender;
-        private System.Windows.Forms.Timer timerImReconnection;
-        private System.Windows.Forms.Timer timerViewMissedCall;
+
         private DataGridViewImageColumn dataGridViewImageColumn3;
         private DataGridViewImageColumn dataGridViewImageColumn4;
-        private System.ComponentModel.BackgroundWorker backgroundWorkerCheckUpdate;
-        private System.Windows.Forms.ContextMenuStrip contextMenuStripCallButton;
 
         System.Windows.Forms.Timer timerToasterStart = new System.Windows.Forms.Timer()
         {
@@ -2837,7 +2672,6 @@ using vsphonedll;
             Interval = 200,
 
         };
-        testtoaster test = new testtoaster();
         bool boolOrientation = false;
         bool sigla = true;
         bool boolshadow = true;
@@ -2845,108 +2679,8 @@ using vsphonedll;
         int j;
         int ATTACCO;
         int TOP;
-        Toaster toa = new Toaster();
-
-        System.Windows.Controls.Image image;
-        System.Windows.Controls.Image isShowImage;
-        System.Windows.Media.FormattedText formattedText;
-
-        private System.ComponentModel.BackgroundWorker backgroundWorkerLoadContacts;
-        private System.ComponentModel.BackgroundWorker backgroundWorkerLoadCalls;
-
-        private Channel Chat_window;
-
-        private TextToSpeech t2sTTS;
 
         private Settings SettingsPanel;
-        private AccountUser AccountPanel;
-        private PhonebookSettings PhonebookSettingsPanel;
-        private KeyboardProps KeyboardPanel;
-        private System.Windows.Forms.BindingSource contactsBindingSource1;
-        private System.Windows.Forms.BindingSource callsBindingSource;
-        private DataGridViewImageColumn typeImage;
-        private DataGridViewTextBoxColumn callernameDataGridViewTextBoxColumn;
-        private DataGridViewTextBoxColumn calldateDataGridViewTextBoxColumn;
-        private DataGridViewTextBoxColumn NumberToCall;
-        private DataGridViewTextBoxColumn type;
-        private DataGridViewImageColumn CallNumber;
-        private DataGridViewImageColumn VideoCallHistory;
-        private DataGridViewImageColumn Call;
-        private DataGridViewImageColumn VideoCall;
-        private DataGridViewTextBoxColumn Number;
-        private System.Windows.Forms.BindingSource contactsBindingSource;
 
-        private System.Windows.Forms.TextBox statusmessagetextBox;
-
-        private System.Windows.Forms.TextBox AddresstextBox;
-
-        private System.Windows.Forms.Label UInputLabel;
-
-        private System.Windows.Forms.ComboBox FaxSenderscomboBox;
-        private System.Windows.Forms.Label label5;
-        private System.Windows.Forms.Button FaxSendbutton;
-        private System.Windows.Forms.TextBox faxNotatextBox;
-        private System.Windows.Forms.TextBox faxNumbertextBox;
-        private System.Windows.Forms.Button browsebutton;
-        private System.Windows.Forms.Button faxdocumentviewbutton;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Button addfaxnumberbutton;
-        private System.Windows.Forms.Label label8;
-
-        private System.Windows.Forms.Button searchfaxnumbersbutton;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.TextBox faxpathfiletextBox;
-
-        private System.Windows.Forms.Button resetSearchFaxOutbutton;
-        private System.Windows.Forms.TextBox searchFaxOuttextBox;
-
-        private System.Windows.Forms.Button resetSearchFaxInButton;
-        private System.Windows.Forms.TextBox searchFaxIntextBox;
-
-        private System.Windows.Forms.Button UpdateGridbutton;
-        private System.Windows.Forms.Button ResetCdrbutton;
-        private System.Windows.Forms.ComboBox callTypecomboBox;
-        private System.Windows.Forms.TextBox cdrtextBox;
-
-        private PictureBox pictureBoxL1;
-        private PictureBox pictureBoxL4;
-        private PictureBox pictureBoxL6;
-        private Button buttonLine6;
-        private PictureBox pictureBoxL3;
-        private Button Soundbutton;
-        private PictureBox pictureBoxL2;
-        private Button buttonLine4;
-        private PictureBox pictureBoxL5;
-        private Button buttonLine5;
-        private Button buttonHoldRetrieve;
-        private Button buttonTransfer;
-        private Button buttonLine3;
-        private Panel panelStatusCall;
-        private Label labelStatusReg;
-        private Label labelLine;
-        private Button buttonStartHangupCall;
-        private Label TimeLabel;
-        private Label CallerIdLabel;
-        private Label numberlabel;
-        private Label messageCallStatuslabel;
-        private Label callDurationLabel;
-        private ListBox activeConnListbox;
-        private Button buttonJoin;
-        private Button buttonLine1;
-        private Button buttonVoicemail;
-        private CheckBox callwithothercheckBox;
-        private CheckBox callwithsoftphonecheckBox;
-        private Label statuslabel;
-        private PictureBox StatuspictureBox;
-        private PictureBox pictureBox1;
-        private Button Microfonebutton;
-        private CheckBox DndcheckBox;
-        private Button Videobutton;
-        private Button buttonRecord;
-        private Button buttonLine2;
-        private System.Windows.Forms.Integration.ElementHost IMelementHost;
-        private Panel panel1;
-        private ComboBoxImg StatusIMcomboBoxI;
-        private WPF.Controls.IMControlPanel imControlPanel1;
     }
 }

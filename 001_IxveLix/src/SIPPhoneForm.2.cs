@@ -14,23 +14,17 @@ using System.Windows.Forms;
 
 using agsXMPP;
 using agsXMPP.Xml.Dom;
-using agsXMPP.sasl;
-using agsXMPP.Net;
 using agsXMPP.protocol.client;
 
 using BogheCore;
 
-using BogheCore.MSRP;
 using BogheCore.Services;
 using BogheCore.Services.Impl;
-using BogheCore.Signaling;
 using BogheCore.Sip;
-using BogheCore.Sip.ActiveSyncProvisioning;
 
 using org.doubango.tinyWRAP;
 
 
-using BogheCore.Messages;
 using BogheCore.Model;
 
 using VSUtilityDll;
@@ -48,15 +42,11 @@ using VSUtilityDll.Check;
 using IxveLix;
 
 
-using IxveLix.VsUsb;
 
-using VSUsbPhone;
 
 using VoisMonitorDll;
 
-using VoisMonitorDll.Event;
 using UpdateWinApps;
-using IxveLix.callersmart;
 
 namespace IxveLix
 {

@@ -9,13 +9,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Timers;
-using BogheControls;
 using BogheCore;
-using BogheCore.Audio;
-using BogheCore.Cfg;
-using BogheCore.Csipsimple;
-using BogheCore.Csipsimple.service;
-using BogheCore.Provider;
 using BogheCore.Services;
 using agsXMPP;
 using agsXMPP.protocol.iq.roster;
@@ -25,14 +19,9 @@ using agsXMPP.Xml.Dom;
 using log4net;
 using WSLanvaVoDll.PBX;
 using WSLanvaVoDll.CdrWebReference;
-using VSUtilityDll.Net;
-using VSUtilityDll.Audio;
-using VSUtilityDll.xmpp;
-using WSLanvaVoDll.Report;
 using VSUtilityDll.Generic;
 using WSLanvaVoDll.Common;
 using WSLanvaVoDll.LdapContactsWebReference;
-using IxveLix.Crm;
 using VSUSBPhone;
 using System.Drawing.Drawing2D;
 using UpdateWinApps;
@@ -41,22 +30,8 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Security.Cryptography.X509Certificates;
 using WSLanvaVoDll;
-using VSUtilityDll.SimpleParserResponse;
-using CsSwitch.Ampersandsoft.Gui;
 using System.Runtime.Serialization.Formatters.Binary;
-using agsXMPP.protocol.extensions.archive;
-using WSLanvaVoDll.Syncronization;
-using agsXMPP.protocol.iq.search;
-using WSLanvaVoDll.WSReportWebReference;
-using VSUtilityDll.Globalization;
-using VSUtilityDll.Contacts;
-using IxveLix.Filters;
-using ydinNetConnector.Soap;
-using VSUtilityDll.DTO;
-using VSUtilityDll.Presence;
-using VSUtilityDll.VoimigrateWebReference;
 using Microsoft.WindowsAPICodePack.Taskbar;
-using System.ServiceProcess;
 
 namespace IxveLix
 {
@@ -242,7 +217,7 @@ namespace IxveLix
         /// version setting is neither "5" nor "6", so callers must handle null as well as an empty
         /// list.
         /// </summary>
-        public object LoadCallGrid(string SrcOrDst, int calltype, bool viewException)
+        public List<Calls> LoadCallGrid(string SrcOrDst, int calltype, bool viewException)
         {
             try
             {
@@ -404,7 +379,7 @@ namespace IxveLix
         /// Builds one grid row per phone number, not per contact, so a contact with three numbers
         /// shows three rows. Returns null after showing a message box on failure.
         /// </summary>
-        public object LoadContactsGrid(string search, bool changeNameFormat)
+        public List<Contacts> LoadContactsGrid(string search, bool changeNameFormat)
         {
 
             try
@@ -969,7 +944,8 @@ namespace IxveLix
             {
                 // The USB device is closed before the flags are set; if this throws, the catch
                 // shows the message and the application stays open.
-                usbPhone.CloseDevice();
+                if (usbPhone != null)
+                    usbPhone.CloseDevice();
                 canClose = true;
                 keyboard.canclose = true;
                 videoReceivedForm.canClose = true;

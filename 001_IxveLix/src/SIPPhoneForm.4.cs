@@ -15,13 +15,10 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography.X509Certificates;
 using agsXMPP.protocol.client;
 using agsXMPP.protocol.iq.roster;
-using Microsoft.WindowsAPICodePack.Shell;
 using Microsoft.WindowsAPICodePack.Taskbar;
 using System.ComponentModel;
-using VoisMonitorDll.Logic;
-using BogheCore.Model.Configuration;
-using BogheControls;
-using IxveLix.Utility;
+using static BogheCore.Model.Configuration;
+using Message = System.Windows.Forms.Message;
 
 namespace IxveLix
 {

@@ -15,23 +15,16 @@ namespace IxveLix {
     using BogheCore.Sip;
     using BogheCore.Events;
     using System.Text;
-    using BogheCore.Controls;
     using agsXMPP;
     using agsXMPP.protocol;
     using VSUtilityDll.Generic;
     using agsXMPP.protocol.iq.roster;
     using IxveLix.FileTransferXMPP;
-    using System.ServiceModel;
     using System.Windows.Threading;
     using BogheCore.Sip.Events;
-    using BogheCore.Services.Utils;
-    using VSUtilityDll.Time;
-    using IxveLix.Languages;
     using VSUSBPhone;
     using agsXMPP.ui.roster;
-    using BogheCore.Controls.TileMenu;
     using ixriRia;
-    using ydinVSRequestService;
 
 	/// <summary>
 	/// The SIP IxveLix Window, which is the
@@ -176,7 +169,7 @@ namespace IxveLix {
                     }
                     else
                     {
-                        MessageBox.Show(resMan.GetString("FAXNotSent")+" \n"+resp.message, "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Error); 
+                        MessageBox.Show(resMan.GetString("FaxNotSent")+" \n"+resp.message, "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Error); 
                     }
                 }
             }
@@ -544,13 +537,13 @@ namespace IxveLix {
             }
             switch (e.Folder)
             {
-                case Configuration.ConfFolder.IDENTITY:
+                case Configuration.ConfFolder.CONFIGURATION_ENTRY_IDENTITY:
                     {
                         switch (e.Entry)
                         {
-                            case Configuration.ConfEntry.DISPLAY_NAME:
+                            case Configuration.ConfEntry.IDENTITY_DISPLAY_NAME:
                                 {
-                                    statuslabel.Text = configurationService.Get(Configuration.ConfFolder.IDENTITY, Configuration.ConfEntry.DISPLAY_NAME, Configuration.DEFAULT_IDENTITY_DISPLAY_NAME);
+                                    statuslabel.Text = configurationService.Get(Configuration.ConfFolder.CONFIGURATION_ENTRY_IDENTITY, Configuration.ConfEntry.IDENTITY_DISPLAY_NAME, Configuration.DEFAULT_IDENTITY_DISPLAY_NAME);
                                     break;
                                 }
                         }

@@ -17,24 +17,13 @@ using agsXMPP.protocol.iq.roster;
 using System.IO;
 using System.Xml;
 using System.Threading;
-using Util;
 using IxveLix.WPF.Controls;
-using TWsVSP;
 using ixriRia;
 using WSVoiSmartDll.UserWebReference;
 using WSVoiSmartDll.Common;
-using VSChatMessages;
-using BogheControls;
 using agsXMPP.ui.roster;
-using agsxmppWpfUi.Library;
 using VSUtilityDll;
 using VSUtilityDll.Windows;
-using VSUtilityDll.LinkedCall;
-using VSUtilityDll.Collaboration;
-using TorreDor;
-using SharedControls.PopUps;
-using SharedControls.Enums;
-using TorreDor.Forms;
 
 namespace IxveLix
 {
@@ -51,7 +40,7 @@ namespace IxveLix
                     CallerIdLabel.Text = "";
                     messageCallStatuslabel.Text = "";
                     callDurationLabel.Visible = false;
-                    statuslabel.Text = configurationService.Get(Configuration.ConfFolder.IDENTITY, Configuration.ConfEntry.DISPLAY_NAME, Configuration.DEFAULT_IDENTITY_DISPLAY_NAME);
+                    statuslabel.Text = configurationService.Get(Configuration.ConfFolder.CONFIGURATION_ENTRY_IDENTITY, Configuration.ConfEntry.IDENTITY_DISPLAY_NAME, Configuration.DEFAULT_IDENTITY_DISPLAY_NAME);
                     toolTip1.SetToolTip(StatuspictureBox, "");
                     buttonStartHangupCall.Enabled = true;
                     buttonStartHangupVideoCall.Enabled = true;
@@ -304,7 +293,7 @@ namespace IxveLix
 
         private string getRosterItem(string number)
         {
-            var item = sipPhoneRef.rosterUsers.Find(p => p.Exten.Equals(number));
+            var item = sipPhoneRef.rosterUsers.Find(p => number.Equals(p.Exten));
             if (item == null)
             {
                 return "";
@@ -360,11 +349,11 @@ namespace IxveLix
             }
         }
 
-        public void HoldOtherLines(int sessionId)
+        public void HoldOtherLines(int lineId)
         {
             foreach (var s in Sessions)
             {
-                if (s.MySession.Id != sessionId)
+                if (s.Lineid != lineId)
                 {
                     s.MySession.HoldCall();
                 }
@@ -505,7 +494,7 @@ namespace IxveLix
             CallerIdLabel.Text = "";
             messageCallStatuslabel.Text = "";
             callDurationLabel.Visible = false;
-            statuslabel.Text = configurationService.Get(Configuration.ConfFolder.IDENTITY, Configuration.ConfEntry.DISPLAY_NAME, Configuration.DEFAULT_IDENTITY_DISPLAY_NAME);
+            statuslabel.Text = configurationService.Get(Configuration.ConfFolder.CONFIGURATION_ENTRY_IDENTITY, Configuration.ConfEntry.IDENTITY_DISPLAY_NAME, Configuration.DEFAULT_IDENTITY_DISPLAY_NAME);
             buttonStartHangupCall.Enabled = true;
             buttonStartHangupVideoCall.Enabled = true;
             AddresstextBox.Enabled = true;

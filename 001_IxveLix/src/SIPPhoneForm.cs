@@ -6,14 +6,11 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
-using VSUtilityDll.Util;
 using Microsoft.VisualBasic.PowerPacks;
 using VSUSBPhone;
 using VSUSBLineInterface;
 using log4net;
-using IxveLix.PhoneModel;
 using IxveLix.Properties;
-using UpdateApps;
 using System.Drawing.Imaging;
 
 namespace IxveLix
@@ -509,9 +506,7 @@ namespace IxveLix
         public int GetFirstLineFree()
         {
             int ret = 0;
-            // The loop runs only while i < Count, so the last line in m_lineConnections is never
-            // checked. With 6 lines, only lines 1 to 5 can be returned.
-            for (int i = 1; i < m_lineConnections.Count; ++i)
+            for (int i = 1; i <= m_lineConnections.Count; ++i)
             {
                 LineInfo line = (LineInfo)m_lineConnections[i - 1];
                 if (line.m_bCallEstablished || line.m_bCallHeld) continue;

@@ -1,0 +1,70 @@
+// Stand-in for agsXMPP's Windows Forms roster control (agsXMPP.ui.roster): see README.
+using System.Windows.Forms;
+using agsXMPP.protocol.client;
+using agsXMPP.protocol.iq.roster;
+
+namespace agsXMPP.ui.roster
+{
+    /// <summary>A contact in the roster tree, with its last presence (null until one arrives).</summary>
+    public class RosterNode : TreeNode
+    {
+        public RosterItem RosterItem { get; set; }
+        public Presence Presence { get; set; }
+    }
+
+    /// <summary>The roster as a tree: one node per group, with the group's contacts under it.</summary>
+    public class RosterControl : TreeView
+    {
+        public void AddRosterItem(RosterItem item)
+        {
+            RosterNode node = GetRosterItem(item.Jid);
+            if (node != null)
+                node.Remove();
+            else
+                node = new RosterNode();
+            node.RosterItem = item;
+            node.Text = string.IsNullOrEmpty(item.Name) ? item.Jid.Bare : item.Name;
+            string group = item.GetGroups().Count > 0 ? item.GetGroups()[0].Name : "Contacts";
+            TreeNode groupNode = Nodes[group] ?? Nodes.Add(group, group);
+            groupNode.Nodes.Add(node);
+        }
+
+        public void RemoveRosterItem(RosterItem item)
+        {
+            RosterNode node = GetRosterItem(item.Jid);
+            if (node == null)
+                return;
+            TreeNode group = node.Parent;
+            node.Remove();
+            if (group != null && group.Nodes.Count == 0)
+                group.Remove();
+        }
+
+        /// <summary>The contact's node, found by bare JID, or null.</summary>
+        public RosterNode GetRosterItem(Jid jid)
+        {
+            foreach (TreeNode group in Nodes)
+                foreach (TreeNode n in group.Nodes)
+                    if (n is RosterNode && ((RosterNode)n).RosterItem.Jid.Bare == jid.Bare)
+                        return (RosterNode)n;
+            return null;
+        }
+
+        /// <summary>The selected contact, or null when none (or a group) is selected.</summary>
+        public RosterNode SelectedItem()
+        {
+            return SelectedNode as RosterNode;
+        }
+
+        /// <summary>Keeps a contact's presence on its node and shows it in the node's text.</summary>
+        public void SetPresence(Presence pres)
+        {
+            RosterNode node = pres.From == null ? null : GetRosterItem(pres.From);
+            if (node == null || (pres.Type != PresenceType.available && pres.Type != PresenceType.unavailable))
+                return;
+            node.Presence = pres;
+            string name = string.IsNullOrEmpty(node.RosterItem.Name) ? node.RosterItem.Jid.Bare : node.RosterItem.Name;
+            node.Text = pres.Type == PresenceType.unavailable ? name : name + " (" + (pres.Show == ShowType.NONE ? "online" : pres.Show.ToString()) + ")";
+        }
+    }
+}
