@@ -1034,7 +1034,7 @@ namespace IxveLix
         private bool PbxAccountValid()
         {
             try {
-                String response = GetUserToken(Settings.Instance.Username, Settings.Instance.Password, Settings.Instance.IP, true);
+                String response = GetUserToken(Settings.Instance.Username, Settings.Instance.Password, Settings.Instance.IP, false);
                 return true;
             } catch (Exception ex)
             {

@@ -797,11 +797,11 @@ namespace IxveLix {
                         if (e.Package.Equals(MySubscriptionSession.EVENT_PACKAGE_TYPE.DIALOGINFO))
                         {
                         }
-                        else if (e.Package.Equals(MySubscriptionSession.EVENT_PACKAGE_TYPE.MESSAGESUMMARY))
+                        else if (e.Package.Equals(MySubscriptionSession.EVENT_PACKAGE_TYPE.REG))
                         {
                             break;
                         }
-                        else if (e.Package.Equals(MySubscriptionSession.EVENT_PACKAGE_TYPE.REG))
+                        else if (e.Package.Equals(MySubscriptionSession.EVENT_PACKAGE_TYPE.MESSAGESUMMARY))
                         {
                             string phrase = Encoding.UTF8.GetString(e.Content, 0, e.Content.Length);
                             this.BeginInvoke(new ParseSubscriptionNotify(parseSubscriptionNotify), "voicemail", phrase);

@@ -159,11 +159,10 @@ namespace IxveLix
             else
                 UpdateSettingsFile();
             Settings.Reload();
-            setOrchestraVS();
-            SetView(Settings.Instance.ViewType);
-
             resMan = new System.Resources.ResourceManager(Settings.Instance.Language.Equals("EN") ? "IxveLix.Vocabularyen-EN" : "IxveLix.Vocabularyit-IT", System.Reflection.Assembly.GetExecutingAssembly());
             OS = Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version >= new Version(6, 1) ? "7" : "";
+            setOrchestraVS();
+            SetView(Settings.Instance.ViewType);
 
             keyboard = new KeyBoardForm();
             videoReceivedForm = new VideoReceivedForm();
@@ -199,7 +198,8 @@ namespace IxveLix
             Win32ServiceManager.SharedManager.Start();
         }
 
-        // A contact's presence goes to the presence file, the roster and the IM panel.
+        // A contact's presence goes to the presence file, the roster and the IM panel; a contact
+        // asking to see this user's presence is allowed to.
         private void XmppCon_OnPresence(object sender, Presence pres)
         {
             if (this.InvokeRequired)
@@ -208,6 +208,10 @@ namespace IxveLix
                 return;
             }
             if (pres.From == null)
+                return;
+            if (pres.Type == PresenceType.subscribe)
+                XmppCon.PresenceManager.ApproveSubscriptionRequest(pres.From);
+            if (pres.Type != PresenceType.available && pres.Type != PresenceType.unavailable)
                 return;
             updatePresenceFile(pres);
             rosterControl.SetPresence(pres);
@@ -307,7 +311,9 @@ namespace IxveLix
             {
                 this.Cursor = Cursors.Arrow;
                 LOG.Error(ex.Message, ex);
-                MessageBox.Show(resMan.GetString("IMConnectionError"), "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                // The reconnection timer tries again by itself, without a message each time.
+                if (!autoImReconnectionState)
+                    MessageBox.Show(resMan.GetString("IMConnectionError"), "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

@@ -430,6 +430,7 @@ namespace IxveLix
 
         private void loginIMbutton_Click(object sender, EventArgs e)
         {
+            autoImReconnectionState = false;
             ConnectIM();
         }
 
@@ -439,6 +440,7 @@ namespace IxveLix
             ImLastStateConnected = false;
             XmppCon.Close();
             XmppCon_OnClose(XmppCon);
+            CloseChatWindows();
         }
 
         /// <summary>
@@ -450,7 +452,8 @@ namespace IxveLix
         {
             if (this.InvokeRequired)
             {
-                this.BeginInvoke(new ObjectHandler(XmppCon_OnClose), new object[] { sender });
+                if (!this.IsDisposed)
+                    this.BeginInvoke(new ObjectHandler(XmppCon_OnClose), new object[] { sender });
                 return;
             }
             this.Cursor = Cursors.Arrow;
@@ -465,7 +468,6 @@ namespace IxveLix
             AvatarpictureBox.Enabled = false;
             StatusIMcomboBoxI.Items.Clear();
             autoAwayIndex = 0;
-            CloseChatWindows();
             updateAppStatus();
             if (ImLastStateConnected && userpanel.Enabled)
                 timerImReconnection.Start();

@@ -75,7 +75,7 @@ namespace IxveLix
             toolTip1.SetToolTip(addfaxnumberbutton, resMan.GetString("AddNumber"));
 
             toolTip1.SetToolTip(addSmsRecipientbutton, resMan.GetString("AddNumber"));
-            toolTip1.SetToolTip(searchfaxnumbersbutton, resMan.GetString("SearchContacts"));
+            toolTip1.SetToolTip(searchSmsRecipientsButton, resMan.GetString("SearchContacts"));
 
             toolTip1.SetToolTip(faxdocumentviewbutton, resMan.GetString("FaxDocumentView"));
             toolTip1.SetToolTip(callwithsoftphonecheckBox, resMan.GetString("CallWithSoftphone"));
