@@ -30,7 +30,6 @@ namespace IxveLix
         {
             this.labelNumber = new System.Windows.Forms.Label();
             this.buttonCall = new System.Windows.Forms.Button();
-            this.buttonVideoCall = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
@@ -39,7 +38,7 @@ namespace IxveLix
             this.labelNumber.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.labelNumber.Location = new System.Drawing.Point(12, 9);
             this.labelNumber.Name = "labelNumber";
-            this.labelNumber.Size = new System.Drawing.Size(240, 25);
+            this.labelNumber.Size = new System.Drawing.Size(157, 25);
             this.labelNumber.TabIndex = 0;
             this.labelNumber.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -53,22 +52,12 @@ namespace IxveLix
             this.buttonCall.UseVisualStyleBackColor = true;
             this.buttonCall.Click += new System.EventHandler(this.buttonCall_Click);
             // 
-            // buttonVideoCall
-            // 
-            this.buttonVideoCall.Location = new System.Drawing.Point(94, 42);
-            this.buttonVideoCall.Name = "buttonVideoCall";
-            this.buttonVideoCall.Size = new System.Drawing.Size(75, 23);
-            this.buttonVideoCall.TabIndex = 2;
-            this.buttonVideoCall.Text = "Video call";
-            this.buttonVideoCall.UseVisualStyleBackColor = true;
-            this.buttonVideoCall.Click += new System.EventHandler(this.buttonCall_Click);
-            // 
             // buttonCancel
             // 
-            this.buttonCancel.Location = new System.Drawing.Point(177, 42);
+            this.buttonCancel.Location = new System.Drawing.Point(94, 42);
             this.buttonCancel.Name = "buttonCancel";
             this.buttonCancel.Size = new System.Drawing.Size(75, 23);
-            this.buttonCancel.TabIndex = 3;
+            this.buttonCancel.TabIndex = 2;
             this.buttonCancel.Text = "Cancel";
             this.buttonCancel.UseVisualStyleBackColor = true;
             this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
@@ -79,10 +68,9 @@ namespace IxveLix
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.buttonCancel;
-            this.ClientSize = new System.Drawing.Size(264, 76);
+            this.ClientSize = new System.Drawing.Size(181, 76);
             this.Controls.Add(this.labelNumber);
             this.Controls.Add(this.buttonCall);
-            this.Controls.Add(this.buttonVideoCall);
             this.Controls.Add(this.buttonCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "CallPopupForm";
@@ -97,7 +85,6 @@ namespace IxveLix
 
         private System.Windows.Forms.Label labelNumber;
         private System.Windows.Forms.Button buttonCall;
-        private System.Windows.Forms.Button buttonVideoCall;
         private System.Windows.Forms.Button buttonCancel;
     }
 }

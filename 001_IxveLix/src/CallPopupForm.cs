@@ -19,7 +19,7 @@ namespace IxveLix
 
         private void buttonCall_Click(object sender, EventArgs e)
         {
-            SIPPhoneForm.sipPhoneRef.StartCall(number, (sender == buttonVideoCall) ? "video" : "audio");
+            SIPPhoneForm.sipPhoneRef.StartCall(number, "audio");
             Close();
         }
 

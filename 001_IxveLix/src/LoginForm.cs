@@ -21,7 +21,7 @@ namespace IxveLix
             InitializeComponent();
 
             textBoxUser.Text = Settings.Instance.Username;
-            if (Settings.Instance.OrchestraVS.Equals("6"))
+            if (Settings.Instance.OrchestraVS.Equals("6") && Settings.Instance.Domain != "")
             {
                 textBoxUser.Text = Settings.Instance.Username + "@" + Settings.Instance.Domain;
             }

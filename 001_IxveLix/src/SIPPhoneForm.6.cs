@@ -82,6 +82,7 @@ namespace IxveLix
                     try
                     {
                         var sess = sessionid;
+                        SetCallEstablished(getLineIdBySession(sessionid), true);
                         var ic = incomingWindows.Find(p => p.LineId == sessionid);
                         if (null != ic)
                         {
@@ -215,6 +216,7 @@ namespace IxveLix
                     rSession.MySession = null;
                 }
                 this.Sessions.Remove(rSession);
+                SetCallEstablished(rSession.Lineid, false);
             }
             this.AddresstextBox.Text = "";
             this.usbNumber = "";
@@ -222,6 +224,25 @@ namespace IxveLix
             {
                 this.usbPhone.ReadyDevice();
             }
+        }
+
+        /// <summary>
+        /// A call on the line connects or ends: the line's state and call timer follow it, and so
+        /// do the call buttons when it is the current line.
+        /// </summary>
+        private void SetCallEstablished(int lineId, bool established)
+        {
+            if (lineId < 1)
+                return;
+            LineInfo lnInfo = GetLine(lineId);
+            lnInfo.m_bCallEstablished = established;
+            lnInfo.m_bCallHeld = false;
+            if (established)
+                startCallDurationTimer(lnInfo);
+            else if (lnInfo.m_callDurationTimer != null)
+                lnInfo.m_callDurationTimer.Stop();
+            if (lineId == m_curLineId)
+                ChageControlsState(lnInfo);
         }
 
         private void incomingCallDisplay(MyInviteSession session)

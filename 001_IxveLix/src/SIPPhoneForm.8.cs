@@ -152,6 +152,15 @@ namespace IxveLix
             usrSettings = Settings.FilePath;
             presenceFile = folderUser + "presence.xml";
             calendarFileFolder = folderUser + "calendar" + Path.DirectorySeparatorChar;
+            try
+            {
+                // The "5" fax order file is written here (CreateFileConfig).
+                Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\LANVAVO");
+            }
+            catch (Exception ex)
+            {
+                LOG.Error(ex.Message, ex);
+            }
             if (!File.Exists(cfgFileName))
                 CreateSettingsFile();
             if (!File.Exists(usrSettings))
@@ -173,7 +182,9 @@ namespace IxveLix
             rosterControl = new agsXMPP.ui.roster.RosterControl();
             rosterControl.Dock = DockStyle.Fill;
             rosterControl.ContextMenuStrip = contextMenuStripRoster;
-            toolStripContainer1.ContentPanel.Controls.Add(rosterControl);
+            // The roster is shown on the IM page, over the WPF panel (which Mono cannot show).
+            Impanel.Controls.Add(rosterControl);
+            rosterControl.BringToFront();
 
             XmppCon = new XmppClientConnection();
             XmppCon.OnReadXml += XmppCon_OnReadXml;
@@ -187,6 +198,7 @@ namespace IxveLix
             XmppCon.OnLogin += XmppCon_OnLogin;
             XmppCon.OnPresence += XmppCon_OnPresence;
             XmppCon.OnClose += XmppCon_OnClose;
+            XmppCon.OnMessage += XmppCon_OnMessage;
 
             sipService.onRegistrationEvent += sipService_onRegistrationEvent;
             sipService.onStackEvent += sipService_onStackEvent;
@@ -216,6 +228,22 @@ namespace IxveLix
             updatePresenceFile(pres);
             rosterControl.SetPresence(pres);
             ((WPF.Controls.IMControlPanel)IMelementHost.Child).SetPresence(pres);
+        }
+
+        // A chat message from a contact whose chat window is closed opens the window with it.
+        private void XmppCon_OnMessage(object sender, agsXMPP.protocol.client.Message msg)
+        {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new MessageHandler(XmppCon_OnMessage), new object[] { sender, msg });
+                return;
+            }
+            if (msg.Type != MessageType.chat || msg.From == null || String.IsNullOrEmpty(msg.Body) || Util.ChatForms.Contains(msg.From.Bare))
+                return;
+            agsXMPP.ui.roster.RosterNode node = rosterControl.GetRosterItem(msg.From);
+            SessionForm chat = new SessionForm(msg.From, XmppCon, node == null ? null : node.RosterItem.Name, node == null ? null : node.Presence);
+            chat.Show();
+            chat.con_OnMessage(sender, msg);
         }
 
         /// <summary>

@@ -9,7 +9,6 @@ using System.Net;
 using System.Windows.Forms;
 using System.Xml;
 using agsXMPP;
-using agsXMPP.protocol.client;
 using agsXMPP.protocol.iq.roster;
 using agsXMPP.ui.roster;
 using ixriRia;
@@ -98,7 +97,8 @@ namespace IxveLix
             mainbarpanel.Visible = soft;
             userpanel.Visible = im;
             IMbutton.Visible = im;
-            if (!im && Impanel.Visible)
+            // The marked button tells the panel shown (Visible reads false before the window shows).
+            if (!im && IMbutton.BackColor == SystemColors.ControlLightLight)
                 ShowPanel(Phonebookpanel, Phonebookbutton);
             else if (!soft)
                 ShowPanel(Impanel, IMbutton);
@@ -376,24 +376,23 @@ namespace IxveLix
             if (e.RowIndex < 0 || !grid.Columns[e.ColumnIndex].Name.Equals(previewColumn))
                 return;
             Fax fax = (Fax)grid.Rows[e.RowIndex].DataBoundItem;
+            string name = Path.GetFileName(fax.DocumentName ?? "");
+            string file = Path.Combine(Path.GetTempPath(), name != "" ? name : fax.Id + ".pdf");
             try
             {
                 NameValueCollection param = new NameValueCollection();
                 param.Add("token", GetUserToken());
                 param.Add("id", fax.Id);
-                byte[] document;
                 using (WebClient client = new WebClient())
-                    document = client.UploadValues("http://" + Settings.Instance.IP + "/jsondata/extjs/registryHandler/get_fax_document", param);
-                string name = Path.GetFileName(fax.DocumentName ?? "");
-                string file = Path.Combine(Path.GetTempPath(), name != "" ? name : fax.Id + ".pdf");
-                File.WriteAllBytes(file, document);
-                Process.Start(new ProcessStartInfo(file));
+                    File.WriteAllBytes(file, client.UploadValues("http://" + Settings.Instance.IP + "/jsondata/extjs/registryHandler/get_fax_document", param));
             }
             catch (Exception ex)
             {
                 LOG.Error(ex.Message, ex);
                 MessageBox.Show(resMan.GetString("FaxDocNotExist"), "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
             }
+            Process.Start(new ProcessStartInfo(file));
         }
 
         private void FdrOutbounddataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
@@ -654,11 +653,17 @@ namespace IxveLix
             return node == null ? null : node.RosterItem;
         }
 
+        // The name the roster shows: the roster name, or the bare JID of an item without one.
+        private static string RosterName(RosterItem item)
+        {
+            return String.IsNullOrEmpty(item.Name) ? item.Jid.Bare : item.Name;
+        }
+
         private void chattoolStripMenuItem_Click(object sender, EventArgs e)
         {
             RosterNode node = rosterControl.SelectedItem();
             if (node != null)
-                OpenChatWindow(node.RosterItem.Jid, node.RosterItem.Name, node.Presence);
+                OpenChatWindow(node.RosterItem.Jid, RosterName(node.RosterItem), node.Presence);
         }
 
         private void renameToolStripMenuItem_Click(object sender, EventArgs e)
@@ -679,7 +684,7 @@ namespace IxveLix
         {
             RosterItem item = SelectedRosterItem();
             if (item != null)
-                OpenChatHistoryWindow(item.Jid, item.Name);
+                OpenChatHistoryWindow(item.Jid, RosterName(item));
         }
 
         #endregion

@@ -187,9 +187,10 @@ namespace IxveLix
         }
 
         /// <summary>
-        /// Runs on the XMPP connection's thread for every message; only this contact's are shown.
+        /// Runs on the XMPP connection's thread for every message (and for the first one, which
+        /// opened this window, on the main window's); only this contact's are shown.
         /// </summary>
-        private void con_OnMessage(object sender, Message msg)
+        internal void con_OnMessage(object sender, Message msg)
         {
             if (msg.From == null || msg.From.Bare != jid.Bare || String.IsNullOrEmpty(msg.Body) || !IsHandleCreated)
                 return;

@@ -59,11 +59,11 @@ namespace PbxServer
 				sessions.Remove(token);
 		}
 
-		public JObject UserOf(string token)
+		public JObject UserOf(string token, int status = 200)
 		{
 			JObject user;
 			if (token == null || !sessions.TryGetValue(token, out user))
-				throw new Refusal("Invalid or expired token");
+				throw new Refusal("Invalid or expired token", status);
 			return user;
 		}
 

@@ -10,10 +10,15 @@ using Newtonsoft.Json.Linq;
 
 namespace PbxServer
 {
-	// A refusal that the client sees as {"success":false,"msg":...}.
+	// A refusal that the client sees as {"success":false,"msg":...}, with the given HTTP status.
 	public class Refusal : Exception
 	{
-		public Refusal(string message) : base(message) { }
+		public readonly int Status;
+
+		public Refusal(string message, int status = 200) : base(message)
+		{
+			Status = status;
+		}
 	}
 
 	// One HTTP request, its form fields (urlencoded or multipart), JSON body and uploaded files.
@@ -96,9 +101,10 @@ namespace PbxServer
 			}
 		}
 
+		// A byte[] reply goes out as a PDF document, any other as JSON.
 		private void Serve(HttpListenerContext ctx)
 		{
-			string reply;
+			object reply;
 			int status = 200;
 			try
 			{
@@ -108,23 +114,24 @@ namespace PbxServer
 				if (reply == null)
 				{
 					status = 404;
-					reply = Fail("Unknown path " + req.Path).ToString();
+					reply = Fail("Unknown path " + req.Path);
 				}
 			}
 			catch (Refusal r)
 			{
-				reply = Fail(r.Message).ToString();
+				status = r.Status;
+				reply = Fail(r.Message);
 			}
 			catch (Exception e)
 			{
 				status = 500;
-				reply = Fail(e.Message).ToString();
+				reply = Fail(e.Message);
 			}
 			try
 			{
-				byte[] bytes = Encoding.UTF8.GetBytes(reply);
+				byte[] bytes = reply as byte[] ?? Encoding.UTF8.GetBytes(reply.ToString());
 				ctx.Response.StatusCode = status;
-				ctx.Response.ContentType = "application/json; charset=utf-8";
+				ctx.Response.ContentType = reply is byte[] ? "application/pdf" : "application/json; charset=utf-8";
 				ctx.Response.ContentLength64 = bytes.Length;
 				ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
 				ctx.Response.Close();
@@ -139,17 +146,17 @@ namespace PbxServer
 			return new JObject { { "success", false }, { "msg", msg } };
 		}
 
-		private string Route(Req req)
+		private object Route(Req req)
 		{
 			string[] parts = req.Path.Trim('/').Split('/');
 			if (req.Path.StartsWith("/jsonrpc/extjs/sessionHandler"))
-				return ydin.Session(req).ToString();
+				return ydin.Session(req);
 			if (parts.Length == 4 && parts[0] == "jsondata" && parts[1] == "extjs")
-				return ydin.Handle(parts[2], parts[3], req)?.ToString();
+				return parts[2] + "/" + parts[3] == "registryHandler/get_fax_document" ? (object)ydin.FaxDocument(req) : ydin.Handle(parts[2], parts[3], req);
 			if (req.Path.TrimEnd('/') == "/upload/fax/send")
-				return ydin.SendFax(req).ToString();
+				return ydin.SendFax(req);
 			if (parts.Length == 3 && parts[0] == "ws5")
-				return ws5.Handle(parts[1], parts[2], req)?.ToString();
+				return ws5.Handle(parts[1], parts[2], req);
 			return null;
 		}
 

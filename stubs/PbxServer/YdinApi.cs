@@ -11,6 +11,7 @@ namespace PbxServer
 	public class YdinApi
 	{
 		private readonly PbxData data;
+		private readonly Dictionary<int, byte[]> documents = new Dictionary<int, byte[]>();
 
 		public YdinApi(PbxData data)
 		{
@@ -41,6 +42,8 @@ namespace PbxServer
 
 		public JObject Handle(string handler, string method, Req req)
 		{
+			if (handler + "/" + method == "smsHandler/send")
+				return SendSms(req);
 			JObject user = data.UserOf(req["token"]);
 			int uid = (int)user["id"];
 			bool admin = (int?)user["role_id"] == 1;
@@ -59,6 +62,8 @@ namespace PbxServer
 					return PbxData.Page(data.Table("faxes").Where(f => (int)f["user_id"] == uid
 						&& (type == "all" || (string)f["direction"] == type)
 						&& (PbxData.Has(f["sender"], query) || PbxData.Has(f["recipient"], query) || PbxData.Has(f["notes"], query) || PbxData.Has(f["filename"], query))), req);
+				case "smsHandler/get_gsm_devices":
+					return PbxData.Page(data.Table("gsm_devices").Where(d => (int)d["user_id"] == uid), req, "user_id");
 				case "userHandler/read":
 					Admin(admin, user);
 					return PbxData.Page(data.Table("users"), req, "password", "perms");
@@ -143,9 +148,82 @@ namespace PbxServer
 			long now = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
 			List<string> ids = new List<string>();
 			foreach (string to in recipients)
-				ids.Add(data.Insert("faxes", new JObject { { "user_id", uid }, { "direction", "outbound" }, { "sender", sender }, { "recipient", to },
-					{ "filename", System.IO.Path.GetFileName(doc.Key) }, { "notes", req["note"] ?? "" }, { "fax_success", true }, { "fax_pages", pages }, { "date", now } })["id"].ToString());
+			{
+				JObject fax = data.Insert("faxes", new JObject { { "user_id", uid }, { "direction", "outbound" }, { "sender", sender }, { "recipient", to },
+					{ "filename", System.IO.Path.GetFileName(doc.Key) }, { "notes", req["note"] ?? "" }, { "fax_success", true }, { "fax_pages", pages }, { "date", now } });
+				documents[(int)fax["id"]] = doc.Value;
+				ids.Add(fax["id"].ToString());
+			}
 			return Answer(true, "Fax queued: " + string.Join(",", ids));
+		}
+
+		// Form: token, id. The document of the user's fax: the one sent, or a placeholder PDF made from
+		// the record. A bad token is a 403, a fax that is not the user's a 404.
+		public byte[] FaxDocument(Req req)
+		{
+			JObject user = data.UserOf(req["token"], 403);
+			int id = req.Int("id", 0);
+			JObject fax = data.Table("faxes").FirstOrDefault(f => (int)f["id"] == id && (int)f["user_id"] == (int)user["id"]);
+			if (fax == null)
+				throw new Refusal("No fax " + req["id"] + " for user " + user["username"], 404);
+			byte[] doc;
+			return documents.TryGetValue(id, out doc) ? doc : Pdf(fax);
+		}
+
+		// A minimal PDF with one page per fax page, each naming the fax.
+		private static byte[] Pdf(JObject fax)
+		{
+			int pages = Math.Max(1, (int?)fax["fax_pages"] ?? 1);
+			List<string> objs = new List<string> { "<< /Type /Catalog /Pages 2 0 R >>", null, "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
+			List<string> kids = new List<string>();
+			for (int i = 1; i <= pages; i++)
+			{
+				string text = ("Fax " + fax["filename"] + " from " + fax["sender"] + " to " + fax["recipient"] + ", page " + i + "/" + pages)
+					.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
+				string stream = "BT /F1 12 Tf 72 770 Td (" + text + ") Tj ET";
+				kids.Add((objs.Count + 1) + " 0 R");
+				objs.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (objs.Count + 2) + " 0 R >>");
+				objs.Add("<< /Length " + stream.Length + " >>\nstream\n" + stream + "\nendstream");
+			}
+			objs[1] = "<< /Type /Pages /Kids [" + string.Join(" ", kids) + "] /Count " + pages + " >>";
+			StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+			List<int> offsets = new List<int>();
+			for (int k = 0; k < objs.Count; k++)
+			{
+				offsets.Add(pdf.Length);
+				pdf.Append((k + 1) + " 0 obj\n" + objs[k] + "\nendobj\n");
+			}
+			int xref = pdf.Length;
+			pdf.Append("xref\n0 " + (objs.Count + 1) + "\n0000000000 65535 f \n");
+			offsets.ForEach(o => pdf.Append(o.ToString("D10") + " 00000 n \n"));
+			pdf.Append("trailer\n<< /Size " + (objs.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+			return Encoding.GetEncoding(28591).GetBytes(pdf.ToString());
+		}
+
+		// Form: token, device (one of the user's GSM devices), recipients (comma-separated numbers), text.
+		// Each recipient gets a record of the SMS.
+		private JObject SendSms(Req req)
+		{
+			JObject user;
+			try
+			{
+				user = data.UserOf(req["token"]);
+			}
+			catch (Refusal r)
+			{
+				return Answer(false, r.Message);
+			}
+			int uid = (int)user["id"], device = req.Int("device", 0);
+			if (!data.Table("gsm_devices").Any(d => (int)d["id"] == device && (int)d["user_id"] == uid))
+				return Answer(false, "Unallowed function for user " + user["username"] + ": device " + req["device"]);
+			string[] recipients = (req["recipients"] ?? "").Split(',').Select(n => n.Trim()).ToArray();
+			string bad = recipients.FirstOrDefault(n => !Regex.IsMatch(n, @"^\+?[0-9]+$"));
+			if (bad != null)
+				return Answer(false, "Invalid number: " + bad);
+			long now = (long)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+			foreach (string to in recipients)
+				data.Insert("sms", new JObject { { "user_id", uid }, { "device", device }, { "recipient", to }, { "text", req["text"] ?? "" }, { "date", now } });
+			return Answer(true, "");
 		}
 
 		private static JObject Answer(bool success, string message)
