@@ -392,7 +392,16 @@ namespace IxveLix
                 MessageBox.Show(resMan.GetString("FaxDocNotExist"), "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            Process.Start(new ProcessStartInfo(file));
+            try
+            {
+                Process.Start(new ProcessStartInfo(file));
+            }
+            catch (Exception ex)
+            {
+                // No program opens the document here: tell where it was saved.
+                LOG.Error(ex.Message, ex);
+                MessageBox.Show(file + "\n" + ex.Message, "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void FdrOutbounddataGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)

@@ -1,0 +1,408 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using agsXMPP;
+using agsXMPP.protocol.client;
+using agsXMPP.Xml.Dom;
+using Message = agsXMPP.protocol.client.Message;
+using BogheCore.Model;
+using BogheCore.Services;
+using BogheCore.Services.Impl;
+using Xunit;
+
+namespace IxveLix.Tests
+{
+    /// <summary>
+    /// The windows the main window opens, each through the app's own code, against the PBX
+    /// replacement (in-process), the SIP stand-in and, for chat, the prosody that CI starts.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class FormsTests : IDisposable
+    {
+        private readonly PbxServer.Server pbx = new PbxServer.Server();
+        private readonly string home = Path.Combine(Path.GetTempPath(), "ixvelix-forms-" + Guid.NewGuid().ToString("N"));
+        private SIPPhoneForm form;
+        private XmppClientConnection luigi;
+        private readonly System.Windows.Forms.Timer watchdog = AppStartTests.CloseStuckDialogs();
+
+        public FormsTests()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            pbx.Start(port);
+
+            Settings.Folder = home;
+            Settings s = Settings.Instance;
+            s.IP = "127.0.0.1:" + port;
+            UpdateWinApps.UpdateApps.ServerAddress = s.IP;
+            s.Username = "mario";
+            s.Password = "mario123";
+            s.Domain = "localhost";
+            s.UserSip = "201";
+            s.Language = "EN";
+            s.AutoLogin = true;
+            s.EnableSipAccount = false;
+            s.JabberID = "mario@localhost";
+            s.JabberPassword = "mario123";
+            s.JabberResource = "IxveLix";
+            s.JabberAutomaticHostPort = false;
+            s.JabberHost = "127.0.0.1";
+            s.JabberPort = "5222";
+            s.Save();
+
+            // The SIP identity 201@localhost, so that the stand-in registrar accepts it.
+            ConfigurationService conf = (ConfigurationService)Win32ServiceManager.SharedManager.ConfigurationService;
+            conf.FilePath = Path.Combine(home, "BogheCore.xml");
+            conf.Set(Configuration.ConfFolder.CONFIGURATION_ENTRY_IDENTITY, Configuration.ConfEntry.IDENTITY_IMPI, "201");
+            conf.Set(Configuration.ConfFolder.CONFIGURATION_ENTRY_NETWORK, Configuration.ConfEntry.NETWORK_REALM, "localhost");
+        }
+
+        public void Dispose()
+        {
+            watchdog.Dispose();
+            if (luigi != null)
+                luigi.Close();
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                f.Dispose();
+            Util.ChatForms.Clear();
+            // The SIP stand-in is one per process: the next test starts unregistered, and the
+            // handlers of this test's windows go (a closed window's handler would throw).
+            ISipService sip = Win32ServiceManager.SharedManager.SipService;
+            sip.UnRegister();
+            Pump(() => !sip.IsRegistered);
+            foreach (FieldInfo f in sip.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
+                if (typeof(Delegate).IsAssignableFrom(f.FieldType))
+                    f.SetValue(sip, null);
+            pbx.Stop();
+            Directory.Delete(home, true);
+        }
+
+        private static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        private void Handler(string name)
+        {
+            typeof(SIPPhoneForm).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        private static T C<T>(Form f, string name) where T : Control
+        {
+            return (T)f.Controls.Find(name, true)[0];
+        }
+
+        private static bool Pump(Func<bool> done, int seconds = 8)
+        {
+            DateTime until = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        private static T Open<T>() where T : Form
+        {
+            Pump(() => Application.OpenForms.OfType<T>().Any());
+            Assert.True(Application.OpenForms.OfType<T>().Any(), typeof(T).Name + " not open");
+            return Application.OpenForms.OfType<T>().First();
+        }
+
+        /// <summary>
+        /// Acts on a dialog while it is modal: act runs on each tick until it says it is done.
+        /// </summary>
+        private static System.Windows.Forms.Timer WhenOpen<T>(Func<T, bool> act) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                T f = Application.OpenForms.OfType<T>().FirstOrDefault();
+                if (f != null && act(f))
+                    timer.Stop();
+            };
+            timer.Start();
+            return timer;
+        }
+
+        private void StartRegistered()
+        {
+            Settings.Instance.EnableSipAccount = true;
+            Settings.Instance.Save();
+            form = new SIPPhoneForm();
+            form.Show();
+            Assert.True(Pump(() => Win32ServiceManager.SharedManager.SipService.IsRegistered));
+        }
+
+        private static string State(Form call)
+        {
+            return C<Label>(call, "labelState").Text;
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void LoginRefusesAWrongPasswordAndTakesTheRightOne(bool ng)
+        {
+            Settings.Instance.Password = "wrong";
+            Settings.Instance.Save();
+            string refusal = null;
+            System.Windows.Forms.Timer typist = WhenOpen<LoginForm>(login =>
+            {
+                // The stored account was tried at once (auto login) and refused.
+                refusal = C<Label>(login, "labelError").Text;
+                if (refusal == "")
+                    return false;
+                C<TextBox>(login, "textBoxPassword").Text = "mario123";
+                C<Button>(login, "buttonOK").PerformClick();
+                return true;
+            });
+            form = new SIPPhoneForm(ng);
+            form.Show();
+            typist.Stop();
+
+            Assert.Equal("Login error", refusal);
+            Assert.True(form.Visible);
+            Assert.Contains("<password>mario123</password>", File.ReadAllText(Settings.FilePath));
+        }
+
+        [Fact]
+        public void CallIsPlacedShownAndHungUp()
+        {
+            StartRegistered();
+            Get<TextBox>(form, "AddresstextBox").Text = "202";
+            Handler("callStartHangupBtn_Click");
+
+            SessionForm call = Open<SessionForm>();
+            Assert.True(Pump(() => State(call) == "Call has been estabilished"));
+            Assert.Equal("202", C<Label>(call, "labelParty").Text);
+            Assert.Single(Get<List<Session>>(form, "Sessions"));
+
+            C<Button>(call, "buttonHangup").PerformClick();
+            Assert.True(Pump(() => call.IsDisposed));
+            Assert.Empty(Get<List<Session>>(form, "Sessions"));
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void IncomingCallIsAnsweredOrRejected(bool answer)
+        {
+            StartRegistered();
+            // A call to the own number 201 comes back as an incoming call.
+            form.StartCall("201", "audio");
+            SessionForm outgoing = Open<SessionForm>();
+            IncomingForm incoming = Open<IncomingForm>();
+            Assert.Contains("201", incoming.Caller.Text);
+
+            C<Button>(incoming, answer ? "buttonAnswer" : "buttonReject").PerformClick();
+            Assert.True(Pump(() => incoming.IsDisposed));
+            // Answered, the call goes on in a second window; rejected, the caller reaches voicemail.
+            Assert.True(Pump(() => State(outgoing) == "Call has been estabilished"));
+            Assert.Equal(answer ? 2 : 1, Application.OpenForms.OfType<SessionForm>().Count());
+            // A rejected call is not a missed one.
+            Assert.Equal(0, Get<int>(form, "numMissedCall"));
+
+            C<Button>(outgoing, "buttonHangup").PerformClick();
+            Assert.True(Pump(() => !Application.OpenForms.OfType<SessionForm>().Any()));
+            Assert.Empty(Get<List<Session>>(form, "Sessions"));
+        }
+
+        private SessionForm Connected(string number)
+        {
+            StartRegistered();
+            form.StartCall(number, "audio");
+            SessionForm call = Open<SessionForm>();
+            Assert.True(Pump(() => State(call) == "Call has been estabilished"));
+            return call;
+        }
+
+        [Fact]
+        public void CallIsTransferred()
+        {
+            SessionForm call = Connected("202");
+            WhenOpen<TransferAddrForm>(t =>
+            {
+                t.textBoxAddr.Text = "203";
+                C<Button>(t, "buttonOK").PerformClick();
+                return true;
+            });
+            Handler("transferBtn_Click");
+            Assert.True(Pump(() => call.IsDisposed || State(call) == "Call Transferred"));
+        }
+
+        [Fact]
+        public void EstablishedCallIsHeldAndResumedFromTheMainWindow()
+        {
+            SessionForm call = Connected("202");
+            Button hold = Get<Button>(form, "buttonHoldRetrieve");
+            Assert.True(hold.Enabled && Get<Button>(form, "buttonTransfer").Enabled && Get<Button>(form, "buttonJoin").Enabled);
+            hold.PerformClick();
+            Assert.True(Pump(() => State(call) == "The call is on hold"));
+            hold.PerformClick();
+            Assert.True(Pump(() => State(call) == "Call has been estabilished"));
+
+            C<Button>(call, "buttonHangup").PerformClick();
+            Assert.True(Pump(() => !hold.Enabled));
+        }
+
+        [Fact]
+        public void KeypadOfTheCallWindowSendsTones()
+        {
+            SessionForm call = Connected("202");
+            C<Button>(call, "buttonKeypad").PerformClick();
+            KeyBoardForm keypad = Open<KeyBoardForm>();
+            C<Button>(keypad, "DTMF5").PerformClick();
+            C<Button>(keypad, "DTFMCanc").PerformClick();
+            Assert.Equal("5#", Get<BogheCore.Sip.MyAVSession>(form, "avSession").DtmfReceived);
+        }
+
+        [Fact]
+        public void RecordingOnThePbxTakesTheNote()
+        {
+            Settings.Instance.RecordOnPbx = true;
+            Settings.Instance.RecordSetDefaultNote = false;
+            Settings.Instance.Save();
+            Connected("202");
+            WhenOpen<RecordSetNoteForm>(n =>
+            {
+                C<TextBox>(n, "textBoxNote").Text = "contract";
+                C<Button>(n, "buttonOK").PerformClick();
+                return true;
+            });
+            Handler("buttonRecord_Click");
+            Assert.Equal("contract", (string)pbx.Data.Seed["recordings"].Last()["note"]);
+        }
+
+        [Fact]
+        public void UpdateFormShowsTheNewVersion()
+        {
+            form = new SIPPhoneForm(true);
+            form.Show();
+            Handler("checkupdatetoolStripMenuItem_Click");
+            Assert.Equal("Version 2.1.0 is available.", C<Label>(Open<UpdateForm>(), "labelVersion").Text);
+        }
+
+        [Fact]
+        public void SipAccountIsPickedFromThePbxInSettings()
+        {
+            form = new SIPPhoneForm(true);
+            form.Show();
+            ConfigForm config = new ConfigForm();
+            config.Show();
+            WhenOpen<SelectSipAccountForm>(pick =>
+            {
+                C<Button>(pick, "buttonOK").PerformClick();
+                return true;
+            });
+            typeof(ConfigForm).GetMethod("retrievesipaccountbutton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(config, new object[] { null, EventArgs.Empty });
+            Assert.Equal("sip201", C<TextBox>(config, "sipPasswordTextBox").Text);
+            Assert.Equal("201", C<TextBox>(config, "displaynametextbox").Text);
+        }
+
+        /// <summary>
+        /// The app logs in to IM at start as mario; luigi is a second client of the test.
+        /// </summary>
+        private XmppClientConnection StartIM()
+        {
+            Settings.Instance.ConnectIMAtLogin = true;
+            Settings.Instance.Save();
+            luigi = new XmppClientConnection { Username = "luigi", Server = "localhost", Password = "luigi123", Resource = "test", ConnectServer = "127.0.0.1", Port = 5222 };
+            luigi.OnLogin += s => luigi.SendMyPresence();
+            luigi.Open();
+            form = new SIPPhoneForm();
+            form.Show();
+            XmppClientConnection mario = Get<XmppClientConnection>(form, "XmppCon");
+            Assert.True(Pump(() => mario.Authenticated && luigi.Authenticated));
+            return mario;
+        }
+
+        [Fact]
+        public void ChatSendsShowsAndKeepsTheHistory()
+        {
+            List<string> got = new List<string>();
+            StartIM();
+            luigi.OnMessage += (s, m) => { lock (got) got.Add(m.Body); };
+
+            form.OpenChatWindow(new Jid("luigi@localhost"), "Luigi", null);
+            SessionForm chat = Open<SessionForm>();
+            Assert.Same(chat, Util.ChatForms["luigi@localhost"]);
+            C<TextBox>(chat, "textBoxMessage").Text = "ciao luigi";
+            C<Button>(chat, "buttonSend").PerformClick();
+            Assert.True(Pump(() => { lock (got) return got.Contains("ciao luigi"); }));
+
+            luigi.Send(new Message(new Jid("mario@localhost/IxveLix"), MessageType.chat, "ciao mario"));
+            Assert.True(Pump(() => C<TextBox>(chat, "textBoxChat").Text.Contains("Luigi: ciao mario")));
+
+            form.OpenChatHistoryWindow(new Jid("luigi@localhost"), "Luigi");
+            string history = C<TextBox>(Open<ChatUserHistory>(), "textBoxHistory").Text;
+            Assert.Contains("mario: ciao luigi", history);
+            Assert.Contains("Luigi: ciao mario", history);
+
+            chat.Close();
+            Assert.False(Util.ChatForms.Contains("luigi@localhost"));
+        }
+
+        [Fact]
+        public void MessageToAClosedChatOpensIt()
+        {
+            StartIM();
+            luigi.Send(new Message(new Jid("mario@localhost/IxveLix"), MessageType.chat, "are you there?"));
+            Assert.True(Pump(() => Util.ChatForms.Contains("luigi@localhost"), 3));
+            SessionForm chat = (SessionForm)Util.ChatForms["luigi@localhost"];
+            Assert.True(Pump(() => C<TextBox>(chat, "textBoxChat").Text.Contains("are you there?"), 3));
+        }
+
+        [Fact]
+        public void FileIsSentInBlocksOnceAccepted()
+        {
+            // luigi accepts the offer and every block, and keeps the data.
+            MemoryStream received = new MemoryStream();
+            StartIM();
+            luigi.OnIq += (s, iq) =>
+            {
+                Element data = iq.SelectSingleElement("data");
+                if (data != null)
+                {
+                    byte[] block = Convert.FromBase64String(data.Value);
+                    received.Write(block, 0, block.Length);
+                }
+                luigi.Send(new IQ(IqType.result, null, iq.From) { Id = iq.Id });
+            };
+            string file = Path.Combine(home, "doc.bin");
+            byte[] content = new byte[10000];
+            new Random(1).NextBytes(content);
+            File.WriteAllBytes(file, content);
+
+            form.OpenFileTransferWindow(new Jid("luigi@localhost"), new Presence { From = new Jid("luigi@localhost/test") });
+            Form transfer = Open<IxveLix.FileTransferXMPP.FileTransferForm>();
+            C<TextBox>(transfer, "textBoxFile").Text = file;
+            C<Button>(transfer, "buttonSend").PerformClick();
+            Assert.True(Pump(() => C<ProgressBar>(transfer, "progressBarSend").Value == C<ProgressBar>(transfer, "progressBarSend").Maximum));
+            Assert.Equal(content, received.ToArray());
+        }
+
+        [Fact]
+        public void ContactIsRenamedOnTheServer()
+        {
+            XmppClientConnection mario = StartIM();
+            string renamed = null;
+            mario.OnRosterItem += (s, item) => renamed = item.Name;
+            form.OpenRenameItemWindows("luigi", new Jid("luigi@localhost"), "Friends");
+            Form rename = Open<RenameForm>();
+            C<TextBox>(rename, "textBoxName").Text = "Luigi Verdi";
+            C<Button>(rename, "buttonOK").PerformClick();
+            Assert.True(rename.IsDisposed);
+            Assert.True(Pump(() => renamed == "Luigi Verdi"));
+        }
+    }
+}

@@ -1,0 +1,201 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace IxveLix.Tests
+{
+    /// <summary>
+    /// The designer-wired handlers of SIPPhoneForm.9.cs on the real main window ("6", Ydin API),
+    /// against an in-process PBX replacement. The window is not shown, so no login runs.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class HandlersTests : IDisposable
+    {
+        private readonly PbxServer.Server pbx = new PbxServer.Server();
+        private readonly string home = Path.Combine(Path.GetTempPath(), "ixvelix-handlers-" + Guid.NewGuid().ToString("N"));
+        private readonly string ip;
+        private readonly SIPPhoneForm form;
+        private int messageBoxes;
+
+        public HandlersTests()
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            pbx.Start(port);
+            ip = "127.0.0.1:" + port;
+
+            Settings.Folder = home;
+            Settings settings = Settings.Instance;
+            settings.IP = ip;
+            settings.Username = "mario";
+            settings.Password = "mario123";
+            settings.Domain = "localhost";
+            settings.Language = "EN";
+            settings.EnableSipAccount = false;
+            settings.Save();
+            form = new SIPPhoneForm(true);
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+            UpdateWinApps.UpdateApps.ServerAddress = "127.0.0.1";   // its default
+            pbx.Stop();
+            Directory.Delete(home, true);
+        }
+
+        private T Get<T>(string name)
+        {
+            return (T)typeof(SIPPhoneForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+        }
+
+        private void Set(string name, object value)
+        {
+            typeof(SIPPhoneForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
+        }
+
+        // Calls a handler; a message box it opens is counted and closed.
+        private void Handle(string handler)
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open != form && open.Modal) { messageBoxes++; open.Close(); }
+            };
+            closer.Start();
+            MethodInfo method = typeof(SIPPhoneForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            method.Invoke(form, method.GetParameters().Length == 1 ? new object[] { form } : new object[] { form, EventArgs.Empty });
+            closer.Stop();
+        }
+
+        private static bool Until(Func<bool> done)
+        {
+            DateTime end = DateTime.Now.AddSeconds(8);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        [Fact]
+        public void FaxOutSearchFiltersSentFaxesAndResetListsAllAgain()
+        {
+            BindingSource sent = Get<BindingSource>("faxOutboundBindingSource");
+            Get<TextBox>("searchFaxOuttextBox").Text = "acme";   // the note of the offer sent to 0554444449
+            Assert.True(Until(() => sent.Count == 1));
+            Assert.Equal("0554444449", ((Fax)sent[0]).Recipient);
+            Handle("resetSearchFaxOutbutton_Click");
+            Assert.True(Until(() => sent.Count == 2));
+        }
+
+        [Fact]
+        public void FaxButtonOffersTheUsersFaxNumbersAsSenders()
+        {
+            Handle("Faxbutton_Click");
+            ComboBox senders = Get<ComboBox>("FaxSenderscomboBox");
+            Assert.True(Until(() => senders.Items.Count == 2));
+            Assert.Equal(new object[] { "0551234567", "0559876543" }, senders.Items.Cast<object>().OrderBy(n => n));
+        }
+
+        [Fact]
+        public void UpdateCheckOffersTheNewerVersionOfTheEdition()
+        {
+            UpdateWinApps.UpdateApps.ServerAddress = ip;
+            Handle("timerCheckUpdates_Tick");
+            // No installed version: the PBX's IxveLixNG 2.1.0 is newer, so its form opens.
+            Assert.True(Until(() => Application.OpenForms.OfType<UpdateForm>().Any()));
+            UpdateForm update = Application.OpenForms.OfType<UpdateForm>().First();
+            Assert.Contains(update.Controls.Cast<Control>(), c => c.Text.Contains("2.1.0"));
+            update.Close();
+        }
+
+        [Fact]
+        public void InactivityGoesAwayAndBackButKeepsAChosenStatus()
+        {
+            ComboBox status = Get<ComboBox>("StatusIMcomboBoxI");
+            foreach (string s in new[] { "Online", "Away", "ExtendedAway", "FreeToChat", "Dnd" })
+                status.Items.Add(new ComboBoxImgItem(s, 0));
+            status.SelectedIndex = 0;
+            Settings.Instance.AutoAwayStatus = true;
+            Settings.Instance.AutoAwayTime = "0";
+            Handle("InactivityTimer_Tick");
+            Assert.Equal(1, status.SelectedIndex);
+            Settings.Instance.AutoAwayStatus = false;
+            Handle("InactivityTimer_Tick");
+            Assert.Equal(0, status.SelectedIndex);
+            // Do not disturb chosen by the user (the DND button) stays when idle.
+            Get<CheckBox>("DndcheckBox").Checked = true;
+            Assert.Equal(4, status.SelectedIndex);
+            Settings.Instance.AutoAwayStatus = true;
+            Handle("InactivityTimer_Tick");
+            Assert.Equal(4, status.SelectedIndex);
+        }
+
+        [Fact]
+        public void DroppedChatReconnectsOnlyAfterALoginAndNotWhenLicenceLocked()
+        {
+            System.Windows.Forms.Timer reconnect = Get<System.Windows.Forms.Timer>("timerImReconnection");
+            Set("ImLastStateConnected", true);
+            Handle("XmppCon_OnClose");
+            Assert.True(reconnect.Enabled);
+            reconnect.Stop();
+            Get<Panel>("userpanel").Enabled = false;   // as Licensenotvalid leaves it
+            Handle("XmppCon_OnClose");
+            Assert.False(reconnect.Enabled);
+        }
+
+        [Fact]
+        public void ChatLoginAndLogoutThroughTheButtons()   // needs the prosody that CI starts
+        {
+            Settings s = Settings.Instance;
+            s.JabberID = "mario@localhost";
+            s.JabberPassword = "mario123";
+            s.JabberAutomaticHostPort = false;
+            s.JabberHost = "127.0.0.1";
+            s.JabberPort = "5222";
+            s.JabberResource = "handlers";
+            agsXMPP.XmppClientConnection con = Get<agsXMPP.XmppClientConnection>("XmppCon");
+            ComboBox status = Get<ComboBox>("StatusIMcomboBoxI");
+            Handle("loginIMbutton_Click");
+            Assert.True(Until(() => Get<bool>("ImLastStateConnected") && status.Items.Count > 0));
+            Handle("logoutIMbutton_Click");
+            Assert.True(Until(() => !con.Authenticated));
+            Assert.True(Get<Button>("loginIMButton").Enabled);
+            Assert.Equal(0, status.Items.Count);
+            Assert.False(Get<System.Windows.Forms.Timer>("timerImReconnection").Enabled);
+        }
+
+        [Fact]
+        public void SmsRecipientsMustBeNumbersAndSendingNeedsThem()
+        {
+            DataGridView recipients = Get<DataGridView>("SmsRecipientsdataGridView");
+            ComboBox sims = Get<ComboBox>("SimcomboBox");
+            Handle("Smsbutton_Click");
+            Assert.True(Until(() => sims.Items.Count > 0));
+            Get<TextBox>("smsBodytextBox").Text = "hello";
+            Handle("smsSendbutton_Click");        // no recipient: told, nothing sent
+            Assert.Equal(1, messageBoxes);
+            Get<TextBox>("prefixtextBox").Text = "+39";
+            Get<TextBox>("smsnumbertextBox").Text = "333 12";
+            Handle("addSmsRecipientbutton_Click");
+            Assert.Equal(0, recipients.Rows.Count);
+            Get<TextBox>("smsnumbertextBox").Text = "3331234567";
+            Handle("addSmsRecipientbutton_Click");
+            Assert.Equal("+393331234567", recipients.Rows[0].Cells["SmsNumber"].Value);
+            Handle("smsSendbutton_Click");        // sent: the recipients and the text are cleared
+            Assert.Equal(0, recipients.Rows.Count);
+            Assert.Equal("", Get<TextBox>("smsBodytextBox").Text);
+        }
+    }
+}
