@@ -889,6 +889,11 @@ namespace IxveLix
                     parseCommand(command);
                 }
 
+                if (m.Msg == WM_CLIPBOARDUPDATE)
+                {
+                    GetClipboardData();
+                }
+
                 // Messages handled above, other than the two early hit-test returns, still go to
                 // the default procedure. An exception is logged and swallowed, so one bad message
                 // does not crash the message loop.
@@ -1102,7 +1107,7 @@ namespace IxveLix
                                 // The user's own vCard goes straight to the avatar picture box
                                 // without being cached. Other contacts are resized and written to
                                 // the cache as PNG files.
-                                if (iq.From.Bare != Settings.Instance.JabberID)
+                                if (iq.From != null && iq.From.Bare != Settings.Instance.JabberID)
                                 {
 
                                     WPF.Controls.IMControlPanel imControlPanel = (WPF.Controls.IMControlPanel)IMelementHost.Child;

@@ -78,6 +78,10 @@ namespace IxveLix
         private const string IM_UP = "2";
         private const string SOFTPHONE_IM_UP = "3";
         private const int WM_QUERYENDSESSION = 0x0011;
+        private const int WM_CLIPBOARDUPDATE = 0x031D;
+
+        [DllImport("user32.dll")]
+        private static extern bool AddClipboardFormatListener(IntPtr hwnd);
 
         private delegate void RefreshDisplay(string message, int sessionid, string info);
         private delegate void ParseSubscriptionNotify(string type, string body);
@@ -208,6 +212,15 @@ namespace IxveLix
             sipService.onSubscriptionEvent += sipService_onSubscriptionEvent;
             configurationService.onConfigurationEvent += configurationService_onConfigurationEvent;
             Win32ServiceManager.SharedManager.Start();
+            try
+            {
+                // Copy and call: WndProc hears of each clipboard change (not on Mono, which has no user32).
+                AddClipboardFormatListener(Handle);
+            }
+            catch (Exception ex)
+            {
+                LOG.Error(ex.Message, ex);
+            }
         }
 
         // A contact's presence goes to the presence file, the roster and the IM panel; a contact

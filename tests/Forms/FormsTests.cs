@@ -283,6 +283,25 @@ namespace IxveLix.Tests
             Assert.Equal("contract", (string)pbx.Data.Seed["recordings"].Last()["note"]);
         }
 
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void CopiedNumberIsOfferedForACall(bool copyAndCall)
+        {
+            Settings.Instance.CopyAndCall = copyAndCall;
+            Settings.Instance.Save();
+            form = new SIPPhoneForm();
+            form.Show();
+            Clipboard.SetText("+39 0551 234567");
+            // What Windows sends to a clipboard listener (WM_CLIPBOARDUPDATE).
+            System.Windows.Forms.Message update = System.Windows.Forms.Message.Create(form.Handle, 0x031D, IntPtr.Zero, IntPtr.Zero);
+            typeof(SIPPhoneForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { update });
+            CallPopupForm popup = Application.OpenForms.OfType<CallPopupForm>().FirstOrDefault();
+            Assert.Equal(copyAndCall, popup != null);
+            if (copyAndCall)
+                Assert.Equal("00390551234567", C<Label>(popup, "labelNumber").Text);
+        }
+
         [Fact]
         public void UpdateFormShowsTheNewVersion()
         {
