@@ -39,11 +39,6 @@ namespace agsXMPP.Xml.Dom
             return null;
         }
 
-        public bool HasAttribute(string name)
-        {
-            return GetAttribute(name) != null;
-        }
-
         public void SetAttribute(string name, string value)
         {
             RemoveAttribute(name);

@@ -477,11 +477,6 @@ namespace agsXMPP
             Send(to, PresenceType.subscribed);
         }
 
-        public void RefuseSubscriptionRequest(Jid to)
-        {
-            Send(to, PresenceType.unsubscribed);
-        }
-
         private void Send(Jid to, PresenceType type)
         {
             con.Send(new Presence { To = new Jid(to.Bare), Type = type });

@@ -16,11 +16,3 @@ namespace System.Windows
 
     public delegate void RoutedEventHandler(object sender, RoutedEventArgs e);
 }
-
-namespace System.Windows.Media
-{
-    /// <summary>Type of a field of the main window; never created there.</summary>
-    public class FormattedText
-    {
-    }
-}

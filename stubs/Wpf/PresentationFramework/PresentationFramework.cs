@@ -18,9 +18,4 @@ namespace System.Windows.Controls
     public class UserControl : FrameworkElement
     {
     }
-
-    /// <summary>Type of fields of the main window; never created there.</summary>
-    public class Image : UIElement
-    {
-    }
 }
