@@ -1874,6 +1874,7 @@ namespace IxveLix
             // 
             this.moveToolStripMenuItem.Name = "moveToolStripMenuItem";
             resources.ApplyResources(this.moveToolStripMenuItem, "moveToolStripMenuItem");
+            this.moveToolStripMenuItem.Click += new System.EventHandler(this.moveToolStripMenuItem_Click);
             // 
             // deletetoolStripMenuItem
             // 

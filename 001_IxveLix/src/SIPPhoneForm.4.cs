@@ -1111,7 +1111,7 @@ namespace IxveLix
                                 {
 
                                     WPF.Controls.IMControlPanel imControlPanel = (WPF.Controls.IMControlPanel)IMelementHost.Child;
-                                    string avatarFolder = folderUser + "Avatars\\";
+                                    string avatarFolder = Path.Combine(folderUser, "Avatars") + Path.DirectorySeparatorChar;
                                     string avatarLogicPath = avatarFolder + iq.From.Bare + ".png";
 
                                     // The file name comes from the sender's bare JID. This check
@@ -1155,6 +1155,7 @@ namespace IxveLix
                                     img.Dispose();
 
                                     imControlPanel.SetAvatar(iq.From, avatarLogicPath);
+                                    rosterControl.SetAvatar(iq.From, avatarLogicPath);
 
 
 

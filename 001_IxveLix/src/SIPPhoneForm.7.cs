@@ -520,6 +520,8 @@ namespace IxveLix
         {
             WPF.Controls.IMControlPanel a = (WPF.Controls.IMControlPanel)IMelementHost.Child;
             a.AddGroup(groupName);
+            if (rosterControl.Nodes[groupName] == null)
+                rosterControl.Nodes.Add(groupName, groupName);
         }
 
        public void RenameGroup(string oldGroupName, string groupName)
@@ -740,7 +742,7 @@ namespace IxveLix
 	                                return;
 	                            }
                                 AvatarpictureBox.Image = smallImg;
-                                smallImg.Save(folderUser + "\\Avatars\\" + Settings.Instance.JabberID+ ".png", ImageFormat.Png);
+                                smallImg.Save(Path.Combine(folderUser, "Avatars", Settings.Instance.JabberID + ".png"), ImageFormat.Png);
 
                             if (XmppCon != null && XmppCon.Authenticated)
                             {

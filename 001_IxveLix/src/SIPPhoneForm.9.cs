@@ -514,11 +514,20 @@ namespace IxveLix
             // The choice is handled once, in StatusIMcomboBox_SelectedIndexChanged.
         }
 
-        /// <summary>Keeps the typed message for the current status and sends it.</summary>
+        /// <summary>
+        /// The first click opens the (read-only) status message box for typing; the next keeps
+        /// the typed message for the current status and sends it.
+        /// </summary>
         private void setStatusbutton_Click(object sender, EventArgs e)
         {
             if (!(StatusIMcomboBoxI.SelectedItem is ComboBoxImgItem))
                 return;
+            statusmessagetextBox.ReadOnly = !statusmessagetextBox.ReadOnly;
+            if (!statusmessagetextBox.ReadOnly)
+            {
+                statusmessagetextBox.Focus();
+                return;
+            }
             try
             {
                 XmlDocument doc = new XmlDocument();
@@ -680,6 +689,16 @@ namespace IxveLix
             RosterItem item = SelectedRosterItem();
             if (item != null)
                 OpenRenameItemWindows(item.Name, item.Jid, item.GetGroups().Count > 0 ? item.GetGroups()[0].Name : "");
+            else if (rosterControl.SelectedNode != null)   // a group
+                OpenRenameGroup(rosterControl.SelectedNode.Text, null, null);
+        }
+
+        private void moveToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RosterItem item = SelectedRosterItem();
+            string group = item == null ? null : AskText("Group");
+            if (group != null)
+                UpdateItemGroup(item.Jid, item.Name, group);
         }
 
         private void deletetoolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,4 +1,5 @@
 // Stand-in for agsXMPP's Windows Forms roster control (agsXMPP.ui.roster): see README.
+using System.Drawing;
 using System.Windows.Forms;
 using agsXMPP.protocol.client;
 using agsXMPP.protocol.iq.roster;
@@ -19,7 +20,7 @@ namespace agsXMPP.ui.roster
         {
             RosterNode node = GetRosterItem(item.Jid);
             if (node != null)
-                node.Remove();
+                RemoveNode(node);
             else
                 node = new RosterNode();
             node.RosterItem = item;
@@ -32,12 +33,41 @@ namespace agsXMPP.ui.roster
         public void RemoveRosterItem(RosterItem item)
         {
             RosterNode node = GetRosterItem(item.Jid);
-            if (node == null)
-                return;
+            if (node != null)
+                RemoveNode(node);
+        }
+
+        // A group goes with its last contact.
+        private static void RemoveNode(TreeNode node)
+        {
             TreeNode group = node.Parent;
             node.Remove();
             if (group != null && group.Nodes.Count == 0)
                 group.Remove();
+        }
+
+        /// <summary>Shows the picture in the file as the contact's icon (the others get a blank one).</summary>
+        public void SetAvatar(Jid jid, string path)
+        {
+            RosterNode node = GetRosterItem(jid);
+            if (node == null)
+                return;
+            if (ImageList == null)
+            {
+                ImageList = new ImageList { ImageSize = new Size(24, 24), ColorDepth = ColorDepth.Depth32Bit };
+                ImageList.Images.Add(new Bitmap(24, 24));
+            }
+            ImageList.Images.RemoveByKey(jid.Bare);
+            using (Image image = Image.FromFile(path))
+                ImageList.Images.Add(jid.Bare, new Bitmap(image));
+            node.ImageKey = node.SelectedImageKey = jid.Bare;
+        }
+
+        // A right click selects the node, so that the menu acts on it.
+        protected override void OnNodeMouseClick(TreeNodeMouseClickEventArgs e)
+        {
+            SelectedNode = e.Node;
+            base.OnNodeMouseClick(e);
         }
 
         /// <summary>The contact's node, found by bare JID, or null.</summary>

@@ -410,18 +410,67 @@ namespace IxveLix.Tests
             Assert.Equal(content, received.ToArray());
         }
 
+        // Answers the app's one-line question (AskText) titled title with text.
+        private static void Answer(string title, string text)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form ask = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == title);
+                if (ask == null)
+                    return;
+                timer.Stop();
+                ask.Controls.OfType<TextBox>().First().Text = text;
+                ask.AcceptButton.PerformClick();
+            };
+            timer.Start();
+        }
+
         [Fact]
-        public void ContactIsRenamedOnTheServer()
+        public void ContactIsRenamedMovedAndItsGroupRenamedOnTheServer()
         {
             XmppClientConnection mario = StartIM();
-            string renamed = null;
-            mario.OnRosterItem += (s, item) => renamed = item.Name;
+            agsXMPP.protocol.iq.roster.RosterItem pushed = null;
+            mario.OnRosterItem += (s, item) => pushed = item;
+            Func<string, bool> inGroup = g => pushed != null && pushed.GetGroups().Count > 0 && pushed.GetGroups()[0].Name == g;
             form.OpenRenameItemWindows("luigi", new Jid("luigi@localhost"), "Friends");
             Form rename = Open<RenameForm>();
             C<TextBox>(rename, "textBoxName").Text = "Luigi Verdi";
             C<Button>(rename, "buttonOK").PerformClick();
             Assert.True(rename.IsDisposed);
-            Assert.True(Pump(() => renamed == "Luigi Verdi"));
+            Assert.True(Pump(() => pushed != null && pushed.Name == "Luigi Verdi" && inGroup("Friends")));
+
+            // Move to group: the contact selected in the roster goes to the group typed.
+            agsXMPP.ui.roster.RosterControl roster = Get<agsXMPP.ui.roster.RosterControl>(form, "rosterControl");
+            Assert.True(Pump(() => roster.GetRosterItem(new Jid("luigi@localhost")) != null));
+            roster.SelectedNode = roster.GetRosterItem(new Jid("luigi@localhost"));
+            Answer("Group", "Work");
+            Handler("moveToolStripMenuItem_Click");
+            Assert.True(Pump(() => inGroup("Work") && roster.Nodes["Work"] != null && roster.Nodes["Friends"] == null));
+
+            // Rename on a group renames it for each of its contacts.
+            roster.SelectedNode = roster.Nodes["Work"];
+            Handler("renameToolStripMenuItem_Click");
+            rename = Open<RenameForm>();
+            C<TextBox>(rename, "textBoxName").Text = "Office";
+            C<Button>(rename, "buttonOK").PerformClick();
+            Assert.True(Pump(() => inGroup("Office") && pushed.Name == "Luigi Verdi"));
+        }
+
+        [Fact]
+        public void ContactsAvatarIsKeptAndShownInTheRoster()
+        {
+            StartIM();
+            agsXMPP.protocol.iq.vcard.VcardIq photo = new agsXMPP.protocol.iq.vcard.VcardIq(IqType.set, new Jid("luigi@localhost"));
+            photo.Vcard.Photo = new agsXMPP.protocol.iq.vcard.Photo(new System.Drawing.Bitmap(40, 40), System.Drawing.Imaging.ImageFormat.Png);
+            bool stored = false;
+            luigi.IqGrabber.SendIq(photo, (s, iq, d) => stored = iq.Type == IqType.result, null);
+            Assert.True(Pump(() => stored));
+            // A roster push makes the app fetch the contact's vCard again.
+            form.UpdateItemGroup(new Jid("luigi@localhost"), "Luigi", "Friends");
+            agsXMPP.ui.roster.RosterControl roster = Get<agsXMPP.ui.roster.RosterControl>(form, "rosterControl");
+            Assert.True(Pump(() => roster.GetRosterItem(new Jid("luigi@localhost")) is agsXMPP.ui.roster.RosterNode node && node.ImageKey == "luigi@localhost"));
+            Assert.True(File.Exists(Path.Combine(home, "Avatars", "luigi@localhost.png")));
         }
     }
 }

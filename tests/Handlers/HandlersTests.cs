@@ -169,6 +169,15 @@ namespace IxveLix.Tests
             ComboBox status = Get<ComboBox>("StatusIMcomboBoxI");
             Handle("loginIMbutton_Click");
             Assert.True(Until(() => Get<bool>("ImLastStateConnected") && status.Items.Count > 0));
+            // Set opens the status message for typing; Set again sends it and keeps it.
+            TextBox message = Get<TextBox>("statusmessagetextBox");
+            Handle("setStatusbutton_Click");
+            Assert.False(message.ReadOnly);
+            message.Text = "at lunch";
+            Handle("setStatusbutton_Click");
+            Assert.True(message.ReadOnly);
+            Assert.Equal("at lunch", con.Status);
+            Assert.Contains("at lunch", File.ReadAllText(Get<string>("customStatusFile")));
             Handle("logoutIMbutton_Click");
             Assert.True(Until(() => !con.Authenticated));
             Assert.True(Get<Button>("loginIMButton").Enabled);

@@ -123,6 +123,7 @@ namespace IxveLix.WPF.Controls
             Refresh();
         }
 
+        /// <summary>Renames the group here and moves its contacts to it on the server.</summary>
         public void RenameGroup(string oldGroupName, string groupName)
         {
             groups.Remove(oldGroupName);
@@ -130,7 +131,10 @@ namespace IxveLix.WPF.Controls
                 groups.Add(groupName);
             foreach (RosterEntry entry in items)
                 if (entry.Group == oldGroupName)
+                {
                     entry.Group = groupName;
+                    SIPPhoneForm.sipPhoneRef.UpdateItemGroup(entry.Jid, entry.Name, groupName);
+                }
             Refresh();
         }
 
