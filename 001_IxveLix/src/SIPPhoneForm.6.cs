@@ -82,7 +82,7 @@ namespace IxveLix
                     try
                     {
                         var sess = sessionid;
-                        SetCallEstablished(getLineIdBySession(sessionid), true);
+                        SetCallEstablished(getLineIdBySession(sessionid), sessionid, true);
                         var ic = incomingWindows.Find(p => p.LineId == sessionid);
                         if (null != ic)
                         {
@@ -216,7 +216,7 @@ namespace IxveLix
                     rSession.MySession = null;
                 }
                 this.Sessions.Remove(rSession);
-                SetCallEstablished(rSession.Lineid, false);
+                SetCallEstablished(rSession.Lineid, sessionId, false);
             }
             this.AddresstextBox.Text = "";
             this.usbNumber = "";
@@ -227,18 +227,27 @@ namespace IxveLix
         }
 
         /// <summary>
-        /// A call on the line connects or ends: the line's state and call timer follow it, and so
-        /// do the call buttons when it is the current line.
+        /// A call on the line connects or ends: the line's state, call timer and connections
+        /// (a joined call is listed on the line it joined) follow it, and so do the call buttons
+        /// and the connection list when it is the current line.
         /// </summary>
-        private void SetCallEstablished(int lineId, bool established)
+        private void SetCallEstablished(int lineId, int sessionId, bool established)
         {
             if (lineId < 1)
                 return;
             LineInfo lnInfo = GetLine(lineId);
             lnInfo.m_bCallEstablished = established;
             lnInfo.m_bCallHeld = false;
+            foreach (LineInfo line in m_lineConnections)
+                line.m_conn.Remove(sessionId);
+            RemoveConnection(sessionId);
             if (established)
+            {
+                lnInfo.m_conn[sessionId] = getSessionByLineId(lineId).RemotePartyUri;
                 startCallDurationTimer(lnInfo);
+                if (lineId == m_curLineId)
+                    DisplayConnection(new KeyValuePair<int, string>(sessionId, lnInfo.m_conn[sessionId]));
+            }
             else if (lnInfo.m_callDurationTimer != null)
                 lnInfo.m_callDurationTimer.Stop();
             if (lineId == m_curLineId)

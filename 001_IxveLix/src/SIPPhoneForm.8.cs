@@ -214,12 +214,23 @@ namespace IxveLix
             Win32ServiceManager.SharedManager.Start();
             try
             {
-                // Copy and call: WndProc hears of each clipboard change (not on Mono, which has no user32).
+                // Copy and call: WndProc hears of each clipboard change.
                 AddClipboardFormatListener(Handle);
             }
             catch (Exception ex)
             {
-                LOG.Error(ex.Message, ex);
+                // No user32 (Mono): the clipboard's text is looked at each second instead.
+                LOG.Info(ex.Message);
+                string seen = null;
+                System.Windows.Forms.Timer clipboardTimer = new System.Windows.Forms.Timer(components) { Interval = 1000 };
+                clipboardTimer.Tick += delegate
+                {
+                    string text = Clipboard.ContainsText() ? Clipboard.GetText() : "";
+                    if (seen != null && text != seen)
+                        GetClipboardData();
+                    seen = text;
+                };
+                clipboardTimer.Start();
             }
         }
 

@@ -241,6 +241,25 @@ namespace IxveLix.Tests
         }
 
         [Fact]
+        public void CallOfAnotherLineJoinsTheCurrentLine()
+        {
+            Connected("202");
+            ListBox connections = Get<ListBox>(form, "activeConnListbox");
+            Assert.Single(connections.Items);
+            form.ChangeLineDisplay(2);
+            Assert.Empty(connections.Items);
+            form.StartCall("203", "audio");
+            Assert.True(Pump(() => connections.Items.Count == 1));
+            WhenOpen<JoinForm>(j =>
+            {
+                C<Button>(j, "buttonOK").PerformClick();   // line 1, the first listed
+                return true;
+            });
+            Handler("joinBtn_Click");
+            Assert.Equal(new[] { "sip:203@localhost", "sip:202@localhost" }, connections.Items.Cast<object>().Select(i => i.ToString()).OrderByDescending(t => t));
+        }
+
+        [Fact]
         public void EstablishedCallIsHeldAndResumedFromTheMainWindow()
         {
             SessionForm call = Connected("202");
@@ -290,12 +309,12 @@ namespace IxveLix.Tests
         {
             Settings.Instance.CopyAndCall = copyAndCall;
             Settings.Instance.Save();
+            Clipboard.SetText("before");
             form = new SIPPhoneForm();
             form.Show();
+            Pump(() => false, 2);   // the clipboard's first look
             Clipboard.SetText("+39 0551 234567");
-            // What Windows sends to a clipboard listener (WM_CLIPBOARDUPDATE).
-            System.Windows.Forms.Message update = System.Windows.Forms.Message.Create(form.Handle, 0x031D, IntPtr.Zero, IntPtr.Zero);
-            typeof(SIPPhoneForm).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { update });
+            Pump(() => Application.OpenForms.OfType<CallPopupForm>().Any(), 3);
             CallPopupForm popup = Application.OpenForms.OfType<CallPopupForm>().FirstOrDefault();
             Assert.Equal(copyAndCall, popup != null);
             if (copyAndCall)

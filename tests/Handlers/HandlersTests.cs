@@ -179,7 +179,7 @@ namespace IxveLix.Tests
             Assert.Equal("at lunch", con.Status);
             Assert.Contains("at lunch", File.ReadAllText(Get<string>("customStatusFile")));
             Handle("logoutIMbutton_Click");
-            Assert.True(Until(() => !con.Authenticated));
+            Assert.True(Until(() => !con.Authenticated && !Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerLoadRosterUsersExtens").IsBusy));
             Assert.True(Get<Button>("loginIMButton").Enabled);
             Assert.Equal(0, status.Items.Count);
             Assert.False(Get<System.Windows.Forms.Timer>("timerImReconnection").Enabled);
