@@ -48,6 +48,7 @@ namespace PbxServer
 		public readonly PbxData Data;
 		private readonly YdinApi ydin;
 		private readonly Ws5Api ws5;
+		private readonly WebPages pages;
 		private readonly List<Thrift.Server.TThreadedServer> thrift = new List<Thrift.Server.TThreadedServer>();
 
 		public Server(string seedPath = null)
@@ -55,6 +56,7 @@ namespace PbxServer
 			Data = PbxData.Load(seedPath ?? System.IO.Path.Combine(System.IO.Path.GetDirectoryName(new Uri(typeof(Server).Assembly.CodeBase).LocalPath), "seed.json"));
 			ydin = new YdinApi(Data);
 			ws5 = new Ws5Api(Data);
+			pages = new WebPages(Data);
 		}
 
 		public void Start(int port, params int[] morePorts)
@@ -65,6 +67,15 @@ namespace PbxServer
 			listener.Start();
 			thread = new Thread(Loop) { IsBackground = true };
 			thread.Start();
+		}
+
+		// HTTPS on 127.0.0.1:<port> too (the PBX's web pages), with the certificate of https-cert.sh.
+		public void StartHttps(int port)
+		{
+			string dir = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), ".mono", "httplistener");
+			foreach (string ext in new[] { ".cer", ".pvk" })
+				File.Copy(System.IO.Path.Combine(dir, "pbx" + ext), System.IO.Path.Combine(dir, port + ext), true);
+			listener.Prefixes.Add("https://127.0.0.1:" + port + "/");
 		}
 
 		// The Thrift services on 127.0.0.1: session, authedPhonebook, faxnumber.
@@ -101,7 +112,7 @@ namespace PbxServer
 			}
 		}
 
-		// A byte[] reply goes out as a PDF document, any other as JSON.
+		// A byte[] reply goes out as a PDF document, a string as a web page, any other as JSON.
 		private void Serve(HttpListenerContext ctx)
 		{
 			object reply;
@@ -131,7 +142,7 @@ namespace PbxServer
 			{
 				byte[] bytes = reply as byte[] ?? Encoding.UTF8.GetBytes(reply.ToString());
 				ctx.Response.StatusCode = status;
-				ctx.Response.ContentType = reply is byte[] ? "application/pdf" : "application/json; charset=utf-8";
+				ctx.Response.ContentType = reply is byte[] ? "application/pdf" : reply is string ? "text/html; charset=utf-8" : "application/json; charset=utf-8";
 				ctx.Response.ContentLength64 = bytes.Length;
 				ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
 				ctx.Response.Close();
@@ -155,6 +166,8 @@ namespace PbxServer
 				return parts[2] + "/" + parts[3] == "registryHandler/get_fax_document" ? (object)ydin.FaxDocument(req) : ydin.Handle(parts[2], parts[3], req);
 			if (req.Path.TrimEnd('/') == "/upload/fax/send")
 				return ydin.SendFax(req);
+			if (req.Path == "/start.php")
+				return pages.Start(req);
 			if (parts.Length == 3 && parts[0] == "ws5")
 				return ws5.Handle(parts[1], parts[2], req);
 			return null;

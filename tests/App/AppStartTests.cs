@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -39,6 +40,23 @@ namespace IxveLix.Tests
             };
             timer.Start();
             return timer;
+        }
+
+        /// <summary>
+        /// Lets the window's workers (phone book, calls...) end before its PBX stops: one that
+        /// fails shows its error box on its own thread, whose message loop would take X events
+        /// from the tests that follow.
+        /// </summary>
+        internal static void WaitForWorkers(SIPPhoneForm form)
+        {
+            DateTime until = DateTime.Now.AddSeconds(8);
+            while (DateTime.Now < until && typeof(SIPPhoneForm).GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(f => f.FieldType == typeof(System.ComponentModel.BackgroundWorker))
+                .Any(f => f.GetValue(form) is System.ComponentModel.BackgroundWorker worker && worker.IsBusy))
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
         }
 
         public AppStartTests()
@@ -82,7 +100,10 @@ namespace IxveLix.Tests
         {
             watchdog.Dispose();
             if (form != null)
+            {
+                WaitForWorkers(form);
                 form.Dispose();
+            }
             pbx.Stop();
             Directory.Delete(home, true);
         }
@@ -133,6 +154,8 @@ namespace IxveLix.Tests
         public void ChatLoginAtStartShowsTheUserOnline()
         {
             // Needs the chat server (prosody on 127.0.0.1:5222 with the seed users; .ci/run starts it).
+            // As in the app, the workers that the roster starts report back through the message loop.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Settings.Instance.ConnectIMAtLogin = true;
             Settings.Instance.JabberID = "mario@localhost";
             Settings.Instance.JabberPassword = "mario123";

@@ -70,6 +70,11 @@ namespace IxveLix.Tests
             watchdog.Dispose();
             if (luigi != null)
                 luigi.Close();
+            if (form != null)   // the next test logs in with the same resource
+            {
+                AppStartTests.WaitForWorkers(form);
+                Get<XmppClientConnection>(form, "XmppCon").Close();
+            }
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();
             Util.ChatForms.Clear();
@@ -352,6 +357,8 @@ namespace IxveLix.Tests
         /// </summary>
         private XmppClientConnection StartIM()
         {
+            // As in the app, the workers that the roster starts report back through the message loop.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Settings.Instance.ConnectIMAtLogin = true;
             Settings.Instance.Save();
             luigi = new XmppClientConnection { Username = "luigi", Server = "localhost", Password = "luigi123", Resource = "test", ConnectServer = "127.0.0.1", Port = 5222 };
@@ -459,9 +466,10 @@ namespace IxveLix.Tests
             Assert.True(rename.IsDisposed);
             Assert.True(Pump(() => pushed != null && pushed.Name == "Luigi Verdi" && inGroup("Friends")));
 
-            // Move to group: the contact selected in the roster goes to the group typed.
+            // Move to group: the contact selected in the roster (on the IM page) goes to the group typed.
+            Handler("button1_Click_4");
             agsXMPP.ui.roster.RosterControl roster = Get<agsXMPP.ui.roster.RosterControl>(form, "rosterControl");
-            Assert.True(Pump(() => roster.GetRosterItem(new Jid("luigi@localhost")) != null));
+            Assert.True(Pump(() => roster.GetRosterItem(new Jid("luigi@localhost")) is agsXMPP.ui.roster.RosterNode node && node.RosterItem.Name == "Luigi Verdi"));
             roster.SelectedNode = roster.GetRosterItem(new Jid("luigi@localhost"));
             Answer("Group", "Work");
             Handler("moveToolStripMenuItem_Click");

@@ -46,6 +46,7 @@ namespace IxveLix.Tests
 
         public void Dispose()
         {
+            AppStartTests.WaitForWorkers(form);
             form.Dispose();
             UpdateWinApps.UpdateApps.ServerAddress = "127.0.0.1";   // its default
             pbx.Stop();
@@ -183,6 +184,30 @@ namespace IxveLix.Tests
             Assert.True(Get<Button>("loginIMButton").Enabled);
             Assert.Equal(0, status.Items.Count);
             Assert.False(Get<System.Windows.Forms.Timer>("timerImReconnection").Enabled);
+        }
+
+        [Fact]
+        public void PbxWebPageShowsTheUsersOwnRecordsAndRefusesAWrongPassword()   // needs stubs/PbxServer/https-cert.sh run
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            pbx.StartHttps(port);
+            Settings.Instance.IP = "127.0.0.1:" + port;
+            Handle("voicemailToolStripMenuItem_Click");
+            POForm page = Application.OpenForms.OfType<POForm>().Single();
+            TextBox text = (TextBox)page.Controls.Find("textBoxPage", true)[0];
+            Assert.Equal("Voicemail", page.Text);
+            Assert.True(Until(() => text.Text.Contains("0551111111")), text.Text);
+            Assert.DoesNotContain("0557777777", text.Text);   // luigi's
+            page.Close();
+            Settings.Instance.Password = "wrong";
+            Handle("voicemailToolStripMenuItem_Click");
+            page = Application.OpenForms.OfType<POForm>().Single();
+            text = (TextBox)page.Controls.Find("textBoxPage", true)[0];
+            Assert.True(Until(() => text.Text.Contains("Login failed")), text.Text);
+            page.Close();
         }
 
         [Fact]
