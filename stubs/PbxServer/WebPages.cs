@@ -63,7 +63,7 @@ namespace PbxServer
 
 		private static string Html(string title, string body)
 		{
-			return "<html><head><title>" + title + "</title></head><body><h1>" + title + "</h1>" + body + "</body></html>";
+			return "<html><body><h1>" + title + "</h1>" + body + "</body></html>";
 		}
 	}
 }
