@@ -21,10 +21,11 @@ namespace PbxServer
 		// start.php?auth_username=&auth_password=&MID=&action=
 		public string Start(Req req)
 		{
-			JObject user = data.Table("users").FirstOrDefault(u => (string)u["username"] == req["auth_username"]);
-			if (user == null || (string)user["password"] != req["auth_password"])
+			string token = data.Login(req["auth_username"], req["auth_password"]);
+			if (token == null)
 				return Html("Login failed", "Wrong user name or password.");
-			int uid = (int)user["id"];
+			int uid = (int)data.UserOf(token)["id"];
+			data.Logout(token);
 			switch (req["MID"] + "/" + req["action"])
 			{
 				case "VSVoiceMailManagement/fetch":

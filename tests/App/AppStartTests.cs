@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -61,10 +59,7 @@ namespace IxveLix.Tests
 
         public AppStartTests()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = PbxFixture.FreePort();
             pbx.Start(port);
 
             // The SIP and configuration services live as long as the process: drop the handlers of earlier windows.

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -33,10 +31,7 @@ namespace IxveLix.Tests
 
         public FormsTests()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = PbxFixture.FreePort();
             pbx.Start(port);
 
             Settings.Folder = home;
@@ -70,10 +65,10 @@ namespace IxveLix.Tests
             watchdog.Dispose();
             if (luigi != null)
                 luigi.Close();
-            if (form != null)   // the next test logs in with the same resource
+            if (form != null)
             {
                 AppStartTests.WaitForWorkers(form);
-                Get<XmppClientConnection>(form, "XmppCon").Close();
+                Get<XmppClientConnection>(form, "XmppCon").Close();   // the next test logs in with the same resource
             }
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 f.Dispose();

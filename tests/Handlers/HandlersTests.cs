@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -25,10 +23,7 @@ namespace IxveLix.Tests
 
         public HandlersTests()
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = PbxFixture.FreePort();
             pbx.Start(port);
             ip = "127.0.0.1:" + port;
 
@@ -189,10 +184,7 @@ namespace IxveLix.Tests
         [Fact]
         public void PbxWebPageShowsTheUsersOwnRecordsAndRefusesAWrongPassword()   // needs stubs/PbxServer/https-cert.sh run
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+            int port = PbxFixture.FreePort();
             pbx.StartHttps(port);
             Settings.Instance.IP = "127.0.0.1:" + port;
             Handle("voicemailToolStripMenuItem_Click");

@@ -15,12 +15,18 @@ namespace IxveLix.Tests
         public readonly PbxServer.Server Server = new PbxServer.Server();
         public readonly string Ip;
 
-        public PbxFixture()
+        public static int FreePort()
         {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
             probe.Stop();
+            return port;
+        }
+
+        public PbxFixture()
+        {
+            int port = FreePort();
             Server.Start(port);
             Ip = "127.0.0.1:" + port;
         }
