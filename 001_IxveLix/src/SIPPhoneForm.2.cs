@@ -423,6 +423,7 @@ namespace IxveLix
             
             sipService.UnRegister();
             SetControlSipUnregistered();
+            timerCheckClipboard.Stop();
             
             // openSettings checks for this empty value to decide whether to run CheckLicense
             // again.
@@ -444,6 +445,12 @@ namespace IxveLix
         #region Events
         private void callStartHangupBtn_Click(object sender, EventArgs e)
         {
+            MyAVSession session = getSessionByLineId(m_curLineId);
+            if (session != null)
+            {
+                session.HangUp();
+                return;
+            }
             String number = AddresstextBox.Text;
             StartCall(number, "audio");
 
@@ -1212,6 +1219,8 @@ namespace IxveLix
             {
                 resetAddressbutton.Visible = false;
             }
+            timerSearch.Tag = textBox.Name;
+            timerSearch.Start();
         }
 
         private void timerSearch_Tick(object sender, EventArgs e)

@@ -325,6 +325,12 @@ namespace IxveLix
                          
                         newCall.Callername = call.Number;
                         newCall.Callername = getContactFromNumber(newCall.Number, contatti) + "\n" + newCall.Number;
+                        // As on "5", a search text keeps only the calls whose number (or, here,
+                        // caller name) holds it.
+                        if (newCall.Callername.IndexOf(SrcOrDst, StringComparison.OrdinalIgnoreCase) < 0)
+                        {
+                            continue;
+                        }
 
                         // The filters below use the grid's own codes, not the mapped ones: 1 shows
                         // only outgoing, 2 only incoming, 3 only missed, and any other value shows

@@ -273,6 +273,7 @@ namespace IxveLix
         }
         private void buttonMinimize_Click(object sender, EventArgs e)
         {
+            WindowState = FormWindowState.Minimized;
         }
 
         private void panelTitle_MouseDown(object sender, MouseEventArgs e)
@@ -887,11 +888,6 @@ namespace IxveLix
                     String command = new String((char*)(void*)(IntPtr)mystr.lpData, 0, mystr.cbData / 2);
 
                     parseCommand(command);
-                }
-
-                if (m.Msg == WM_CLIPBOARDUPDATE)
-                {
-                    GetClipboardData();
                 }
 
                 // Messages handled above, other than the two early hit-test returns, still go to

@@ -589,8 +589,25 @@ namespace IxveLix
             }
         }
 
+        /// <summary>
+        /// Copy and call: new text on the clipboard (not the text there at the first look, and
+        /// not an empty clipboard) is offered for a call by GetClipboardData.
+        /// </summary>
         private void timerCheckClipboard_Tick(object sender, EventArgs e)
         {
+            try
+            {
+                string text = Clipboard.ContainsText() ? Clipboard.GetText() : "";
+                if (clipboardText != null && text != "" && text != clipboardText)
+                {
+                    GetClipboardData();
+                }
+                clipboardText = text;
+            }
+            catch (Exception ex)
+            {
+                LOG.Error(ex.Message, ex);
+            }
         }
 
         private void FaxReporttoolStripMenuItem_Click(object sender, EventArgs e)

@@ -432,6 +432,10 @@ namespace IxveLix
 
         private void timerCheckPhoneStatus_Tick(object sender, EventArgs e)
         {
+            if (!backgroundWorkerGetPhoneStatus.IsBusy)
+            {
+                backgroundWorkerGetPhoneStatus.RunWorkerAsync();
+            }
         }
         
         /// <summary>

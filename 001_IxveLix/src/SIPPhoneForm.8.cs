@@ -78,10 +78,8 @@ namespace IxveLix
         private const string IM_UP = "2";
         private const string SOFTPHONE_IM_UP = "3";
         private const int WM_QUERYENDSESSION = 0x0011;
-        private const int WM_CLIPBOARDUPDATE = 0x031D;
-
-        [DllImport("user32.dll")]
-        private static extern bool AddClipboardFormatListener(IntPtr hwnd);
+        // The clipboard's text at the last look of timerCheckClipboard (null before the first).
+        private string clipboardText;
 
         private delegate void RefreshDisplay(string message, int sessionid, string info);
         private delegate void ParseSubscriptionNotify(string type, string body);
@@ -202,6 +200,7 @@ namespace IxveLix
             XmppCon.OnLogin += XmppCon_OnLogin;
             XmppCon.OnPresence += XmppCon_OnPresence;
             XmppCon.OnClose += XmppCon_OnClose;
+            XmppCon.OnAuthError += XmppCon_OnAuthError;
             XmppCon.OnMessage += XmppCon_OnMessage;
 
             sipService.onRegistrationEvent += sipService_onRegistrationEvent;
@@ -212,26 +211,11 @@ namespace IxveLix
             sipService.onSubscriptionEvent += sipService_onSubscriptionEvent;
             configurationService.onConfigurationEvent += configurationService_onConfigurationEvent;
             Win32ServiceManager.SharedManager.Start();
-            try
-            {
-                // Copy and call: WndProc hears of each clipboard change.
-                AddClipboardFormatListener(Handle);
-            }
-            catch (Exception ex)
-            {
-                // No user32 (Mono): the clipboard's text is looked at each second instead.
-                LOG.Info(ex.Message);
-                string seen = null;
-                System.Windows.Forms.Timer clipboardTimer = new System.Windows.Forms.Timer(components) { Interval = 1000 };
-                clipboardTimer.Tick += delegate
-                {
-                    string text = Clipboard.ContainsText() ? Clipboard.GetText() : "";
-                    if (seen != null && text != seen)
-                        GetClipboardData();
-                    seen = text;
-                };
-                clipboardTimer.Start();
-            }
+            AddresstextBox.ContextMenuStrip = TextBoxContextMenu;
+            contactSearchtextBox.ContextMenuStrip = TextBoxContextMenu;
+            cdrtextBox.ContextMenuStrip = TextBoxContextMenu;
+            timerClock.Start();
+            timerCheckClipboard.Start();
         }
 
         // A contact's presence goes to the presence file, the roster and the IM panel; a contact

@@ -475,10 +475,31 @@ namespace IxveLix
             setStatusbutton.Enabled = false;
             AvatarpictureBox.Enabled = false;
             StatusIMcomboBoxI.Items.Clear();
+            ImUserLabel.Text = new ComponentResourceManager(typeof(SIPPhoneForm)).GetString("ImUserLabel.Text");
             autoAwayIndex = 0;
             updateAppStatus();
             if (ImLastStateConnected && userpanel.Enabled)
                 timerImReconnection.Start();
+        }
+
+        /// <summary>
+        /// The chat server refused the login (a wrong Jabber password), told as ConnectIM tells a
+        /// connection error; the connection then closes.
+        /// </summary>
+        private void XmppCon_OnAuthError(object sender, agsXMPP.Xml.Dom.Element e)
+        {
+            if (this.InvokeRequired)
+            {
+                if (!this.IsDisposed)
+                {
+                    this.BeginInvoke(new XmppElementHandler(XmppCon_OnAuthError), new object[] { sender, e });
+                }
+                return;
+            }
+            if (!autoImReconnectionState)
+            {
+                MessageBox.Show(resMan.GetString("IMAuthLoginError"), "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
         }
 
         private void timerImReconnection_Tick(object sender, EventArgs e)

@@ -612,6 +612,8 @@ namespace IxveLix
                 callDurationLabel.Visible = li.m_bCallEstablished;
                 callDurationLabel.Text = li.m_callTimeStr;
                 buttonRecord.Enabled = li.m_bCallEstablished;
+                // The keypad sends its tones on the line's call.
+                keyboard.SetSession(getSessionByLineId(li.m_id));
                 // The address box is locked only while calling. It stays enabled during an
                 // established call.
                 AddresstextBox.Enabled = !li.m_bCalling;

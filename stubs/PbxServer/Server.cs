@@ -28,7 +28,6 @@ namespace PbxServer
 		public NameValueCollection Form = new NameValueCollection();
 		public JObject Json;
 		public Dictionary<string, KeyValuePair<string, byte[]>> Files = new Dictionary<string, KeyValuePair<string, byte[]>>();
-		public int LocalPort;
 
 		public string this[string key] { get { return Form[key]; } }
 
@@ -175,7 +174,7 @@ namespace PbxServer
 
 		private static Req Parse(HttpListenerRequest r)
 		{
-			Req req = new Req { Path = r.Url.AbsolutePath, LocalPort = r.LocalEndPoint.Port };
+			Req req = new Req { Path = r.Url.AbsolutePath };
 			byte[] body;
 			using (MemoryStream ms = new MemoryStream())
 			{

@@ -34,8 +34,6 @@ namespace PbxServer
 					return Ok("Lanvavo Orchestra v" + data.Seed["pbxVersion"] + ".vs");
 				case "generic/getPbxVersion":
 					return Ok(data.Seed["pbxVersion"]);
-				case "generic/getLicenseCode":
-					return Ok(data.Seed["licenseCode"]);
 				case "license/keepAlive":
 					return Ok(false); // a licence server: the keep-alive is always refused
 				case "users/getUserPerms":
@@ -52,7 +50,7 @@ namespace PbxServer
 					JObject phone = data.Table("extensions").FirstOrDefault(e => (string)e["id"] == req["teId"]);
 					if (phone == null)
 						throw new Refusal("No phone " + req["teId"]);
-					return Ok(new JObject { { "teId", phone["id"] }, { "teExten", phone["number_alias"] }, { "teNome", phone["username"] }, { "tePassword", phone["password"] } });
+					return Ok(new JObject { { "teNome", phone["username"] }, { "tePassword", phone["password"] } });
 				case "cdr/getCalls":
 					return Ok(Calls(user, ext, req));
 				case "ldap/searchAllContactsLite":
@@ -85,7 +83,7 @@ namespace PbxServer
 			if (u == null)
 				return null;
 			JObject e = data.ExtensionOf(u);
-			return new JObject { { "utId", u["id"] }, { "utUsername", u["username"] }, { "utExten", e == null ? 0 : int.Parse((string)e["number_alias"]) } };
+			return new JObject { { "utExten", e == null ? 0 : int.Parse((string)e["number_alias"]) } };
 		}
 
 		// The user's calls as CDR rows: the user's extension is src on outgoing calls, dst on

@@ -46,11 +46,6 @@ namespace agsXMPP.Xml.Dom
                 attributes.Add(new KeyValuePair<string, string>(name, value));
         }
 
-        public void SetAttribute(string name, long value)
-        {
-            SetAttribute(name, value.ToString());
-        }
-
         public void RemoveAttribute(string name)
         {
             attributes.RemoveAll(a => a.Key == name);
@@ -86,26 +81,10 @@ namespace agsXMPP.Xml.Dom
                 AddChild(new Element(tagName, text));
         }
 
+        /// <summary>The first child with this name, or null.</summary>
         public Element SelectSingleElement(string tagName)
         {
-            return SelectSingleElement(tagName, false);
-        }
-
-        /// <summary>The first child with this name; with traverseChildren, searched depth-first through all descendants.</summary>
-        public Element SelectSingleElement(string tagName, bool traverseChildren)
-        {
-            foreach (Element c in children)
-            {
-                if (c.TagName == tagName)
-                    return c;
-                if (traverseChildren)
-                {
-                    Element found = c.SelectSingleElement(tagName, true);
-                    if (found != null)
-                        return found;
-                }
-            }
-            return null;
+            return children.Find(c => c.TagName == tagName);
         }
 
         public List<Element> SelectElements(string tagName)

@@ -144,16 +144,6 @@ namespace agsXMPP.protocol.iq.agent
             SetAttribute("jid", jid.ToString());
             SetAttribute("name", name);
         }
-
-        public Jid Jid
-        {
-            get { return new Jid(GetAttribute("jid")); }
-        }
-
-        public string Name
-        {
-            get { return GetAttribute("name"); }
-        }
     }
 }
 

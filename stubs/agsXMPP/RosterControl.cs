@@ -16,9 +16,11 @@ namespace agsXMPP.ui.roster
     /// <summary>The roster as a tree: one node per group, with the group's contacts under it.</summary>
     public class RosterControl : TreeView
     {
+        /// <summary>Adds or updates a contact; a new one, or one of an open group, is shown in an open group.</summary>
         public void AddRosterItem(RosterItem item)
         {
             RosterNode node = GetRosterItem(item.Jid);
+            bool expanded = node == null || node.Parent.IsExpanded;
             if (node != null)
                 RemoveNode(node);
             else
@@ -28,6 +30,8 @@ namespace agsXMPP.ui.roster
             string group = item.GetGroups().Count > 0 ? item.GetGroups()[0].Name : "Contacts";
             TreeNode groupNode = Nodes[group] ?? Nodes.Add(group, group);
             groupNode.Nodes.Add(node);
+            if (expanded)
+                groupNode.Expand();
         }
 
         public void RemoveRosterItem(RosterItem item)

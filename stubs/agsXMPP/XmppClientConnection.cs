@@ -16,7 +16,6 @@ namespace agsXMPP
 {
     public delegate void XmlHandler(object sender, string xml);
     public delegate void ObjectHandler(object sender);
-    public delegate void ErrorHandler(object sender, Exception ex);
     public delegate void XmppElementHandler(object sender, Element e);
     public delegate void IqCB(object sender, IQ iq, object data);
 
@@ -115,8 +114,6 @@ namespace agsXMPP
         public event IqHandler OnIq;
         /// <summary>The server refused the user name or password (the SASL failure element).</summary>
         public event XmppElementHandler OnAuthError;
-        public event ErrorHandler OnError;
-        public event ErrorHandler OnSocketError;
 
         /// <summary>Connects (throws if the server cannot be reached) and logs in on a background thread.</summary>
         public void Open()
@@ -205,24 +202,14 @@ namespace agsXMPP
                         }
                         catch (Exception ex)
                         {
-                            if (OnError != null)
-                                OnError(this, ex);
+                            Console.Error.WriteLine("agsXMPP stand-in: an element was not handled: " + ex);
                         }
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                if (!closing)
-                {
-                    if (ex is IOException || ex is SocketException || ex is ObjectDisposedException)
-                    {
-                        if (OnSocketError != null)
-                            OnSocketError(this, ex);
-                    }
-                    else if (OnError != null)
-                        OnError(this, ex);
-                }
+                // The connection dropped or was closed: it ends as a closed one does (OnClose).
             }
             lock (writeLock)
             {

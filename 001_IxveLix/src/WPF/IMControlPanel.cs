@@ -20,7 +20,6 @@ namespace IxveLix.WPF.Controls
             public string Name { get; set; }
             public string Group { get; set; }
             public Presence Presence { get; set; }
-            public string AvatarPath { get; set; }
             public string PhoneStatus { get; set; }
 
             public bool Online
@@ -98,11 +97,9 @@ namespace IxveLix.WPF.Controls
             return Find(jid);
         }
 
+        /// <summary>The panel shows no pictures: the roster tree shows the contact's avatar.</summary>
         public void SetAvatar(Jid jid, string path)
         {
-            RosterEntry entry = Find(jid);
-            if (entry != null)
-                entry.AvatarPath = path;
         }
 
         /// <summary>Keeps the last presence a contact sent (ShowItems filters on it).</summary>

@@ -263,13 +263,16 @@ namespace BogheCore.Sip
             return true;
         }
 
-        /// <summary>Ends a call; for a ringing incoming call this rejects it and the caller goes to voicemail.</summary>
+        /// <summary>
+        /// Ends a call, also one that never started; for a ringing incoming call this rejects it
+        /// and the caller goes to voicemail.
+        /// </summary>
         internal bool HangUp(MyInviteSession session)
         {
             lock (Sync)
             {
                 MyInviteSession.CallState was = session.State;
-                if (was == MyInviteSession.CallState.None || was == MyInviteSession.CallState.Terminated)
+                if (was == MyInviteSession.CallState.Terminated)
                 {
                     return false;
                 }

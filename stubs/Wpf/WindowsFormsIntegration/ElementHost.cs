@@ -7,12 +7,6 @@ namespace System.Windows.Forms.Integration
 {
     public class ChildChangedEventArgs : EventArgs
     {
-        public ChildChangedEventArgs(object previousChild)
-        {
-            PreviousChild = previousChild;
-        }
-
-        public object PreviousChild { get; private set; }
     }
 
     /// <summary>A Windows Forms control that holds a WPF element; under Mono the area stays blank.</summary>
@@ -27,10 +21,9 @@ namespace System.Windows.Forms.Integration
             get { return child; }
             set
             {
-                object previous = child;
                 child = value;
                 if (ChildChanged != null)
-                    ChildChanged(this, new ChildChangedEventArgs(previous));
+                    ChildChanged(this, new ChildChangedEventArgs());
             }
         }
     }
