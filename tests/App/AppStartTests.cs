@@ -146,34 +146,6 @@ namespace IxveLix.Tests
         }
 
         [Fact]
-        public void ChatLoginAtStartShowsTheUserOnline()
-        {
-            // Needs the chat server (prosody on 127.0.0.1:5222 with the seed users; .ci/run starts it).
-            // As in the app, the workers that the roster starts report back through the message loop.
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Settings.Instance.ConnectIMAtLogin = true;
-            Settings.Instance.JabberID = "mario@localhost";
-            Settings.Instance.JabberPassword = "mario123";
-            Settings.Instance.Save();
-            form = new SIPPhoneForm(true);
-            form.Show();
-
-            Label user = Field<Label>(form, "ImUserLabel");
-            DateTime until = DateTime.Now.AddSeconds(8);
-            while (user.Text != "mario" && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Field<agsXMPP.XmppClientConnection>(form, "XmppCon").Close();
-
-            Assert.Equal("mario", user.Text);
-            Assert.False(Field<Button>(form, "loginIMButton").Enabled);
-            Assert.Equal("Online", Field<ComboBoxImg>(form, "StatusIMcomboBoxI").Text);
-            Assert.True(File.Exists(Path.Combine(home, "presence.xml")));
-        }
-
-        [Fact]
         public void DisplayNameSavedInSettingsShowsInTheStatus()
         {
             form = new SIPPhoneForm();
@@ -189,6 +161,16 @@ namespace IxveLix.Tests
         public void RefusedLicenceLocksTheWindow(bool ng)
         {
             form = new SIPPhoneForm(ng);
+            Assert.NotEqual(IntPtr.Zero, form.Handle);   // as when shown: the SIP thread reports through it
+            BogheCore.Services.ISipService sip = BogheCore.Services.Win32ServiceManager.SharedManager.SipService;
+            sip.Register();
+            DateTime until = DateTime.Now.AddSeconds(8);
+            while (!sip.IsRegistered && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(sip.IsRegistered);
             // The refusal is told in a message box: close it as soon as it is open.
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
             closer.Tick += (s, e) =>
@@ -200,9 +182,20 @@ namespace IxveLix.Tests
             closer.Start();
             typeof(SIPPhoneForm).GetMethod("CheckLicense", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
             closer.Stop();
+            until = DateTime.Now.AddSeconds(8);
+            while (sip.IsRegistered && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
 
-            Assert.False(Field<TabControl>(form, "tabControl").Enabled);
+            // The call panel, the navigation and the main bar are locked, and SIP is unregistered.
+            Assert.False(Field<Panel>(form, "panel1").Enabled);
+            Assert.False(Field<Panel>(form, "Navigationpanel").Enabled);
+            Assert.False(Field<Panel>(form, "mainbarpanel").Enabled);
+            Assert.False(sip.IsRegistered);
             Assert.False(Field<System.Windows.Forms.Timer>(form, "timerCheckLicense").Enabled);
+            Assert.False(Field<System.Windows.Forms.Timer>(form, "timerCheckClipboard").Enabled);
             Assert.Equal("", Field<string>(form, "licenseUUID"));
         }
     }

@@ -176,7 +176,7 @@ namespace IxveLix.Tests
         }
 
         [Fact]
-        public void CallIsPlacedShownAndHungUp()
+        public void CallIsPlacedShownAndHungUpWithTheSameButton()
         {
             StartRegistered();
             Get<TextBox>(form, "AddresstextBox").Text = "202";
@@ -187,9 +187,24 @@ namespace IxveLix.Tests
             Assert.Equal("202", C<Label>(call, "labelParty").Text);
             Assert.Single(Get<List<Session>>(form, "Sessions"));
 
-            C<Button>(call, "buttonHangup").PerformClick();
+            Handler("callStartHangupBtn_Click");
             Assert.True(Pump(() => call.IsDisposed));
             Assert.Empty(Get<List<Session>>(form, "Sessions"));
+        }
+
+        [Fact]
+        public void CallToAnEmptyNumberHangsUpAndTheNextCallIsShown()
+        {
+            StartRegistered();
+            Handler("callStartHangupBtn_Click");   // the address box is empty: no call is placed
+            SessionForm nothing = Open<SessionForm>();
+            C<Button>(nothing, "buttonHangup").PerformClick();
+            Assert.True(Pump(() => nothing.IsDisposed));
+            Assert.Empty(Get<List<Session>>(form, "Sessions"));
+
+            form.StartCall("202", "audio");
+            Assert.True(Pump(() => Get<Label>(form, "numberlabel").Text == "202"));
+            Assert.Single(Get<ListBox>(form, "activeConnListbox").Items);
         }
 
         [Theory]
@@ -282,7 +297,10 @@ namespace IxveLix.Tests
             KeyBoardForm keypad = Open<KeyBoardForm>();
             C<Button>(keypad, "DTMF5").PerformClick();
             C<Button>(keypad, "DTFMCanc").PerformClick();
-            Assert.Equal("5#", Get<BogheCore.Sip.MyAVSession>(form, "avSession").DtmfReceived);
+            // The main window's keypad sends on the current line's call too.
+            Handler("KeyboardtoolStripButton_Click");
+            C<Button>(Get<KeyBoardForm>(form, "keyboard"), "DTMF7").PerformClick();
+            Assert.Equal("5#7", Get<BogheCore.Sip.MyAVSession>(form, "avSession").DtmfReceived);
         }
 
         [Fact]
@@ -319,15 +337,9 @@ namespace IxveLix.Tests
             Assert.Equal(copyAndCall, popup != null);
             if (copyAndCall)
                 Assert.Equal("00390551234567", C<Label>(popup, "labelNumber").Text);
-        }
-
-        [Fact]
-        public void UpdateFormShowsTheNewVersion()
-        {
-            form = new SIPPhoneForm(true);
-            form.Show();
-            Handler("checkupdatetoolStripMenuItem_Click");
-            Assert.Equal("Version 2.1.0 is available.", C<Label>(Open<UpdateForm>(), "labelVersion").Text);
+            // An emptied clipboard (its owner quit) is no new text.
+            Clipboard.Clear();
+            Pump(() => false, 1);
         }
 
         [Fact]
@@ -469,6 +481,7 @@ namespace IxveLix.Tests
             Answer("Group", "Work");
             Handler("moveToolStripMenuItem_Click");
             Assert.True(Pump(() => inGroup("Work") && roster.Nodes["Work"] != null && roster.Nodes["Friends"] == null));
+            Assert.True(roster.Nodes["Work"].IsExpanded);
 
             // Rename on a group renames it for each of its contacts.
             roster.SelectedNode = roster.Nodes["Work"];

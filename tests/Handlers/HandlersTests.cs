@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -20,6 +21,7 @@ namespace IxveLix.Tests
         private readonly string ip;
         private readonly SIPPhoneForm form;
         private int messageBoxes;
+        private readonly System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
 
         public HandlersTests()
         {
@@ -37,10 +39,20 @@ namespace IxveLix.Tests
             settings.EnableSipAccount = false;
             settings.Save();
             form = new SIPPhoneForm(true);
+            // As when it is shown, the window has its handle: the chat and SIP threads report through it.
+            Assert.NotEqual(IntPtr.Zero, form.Handle);
+            // A message box is counted and closed.
+            closer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
+                    if (open != form && open.Modal) { messageBoxes++; open.Close(); }
+            };
+            closer.Start();
         }
 
         public void Dispose()
         {
+            closer.Dispose();
             AppStartTests.WaitForWorkers(form);
             form.Dispose();
             UpdateWinApps.UpdateApps.ServerAddress = "127.0.0.1";   // its default
@@ -58,19 +70,10 @@ namespace IxveLix.Tests
             typeof(SIPPhoneForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(form, value);
         }
 
-        // Calls a handler; a message box it opens is counted and closed.
         private void Handle(string handler)
         {
-            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
-            closer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms.Cast<Form>().ToList())
-                    if (open != form && open.Modal) { messageBoxes++; open.Close(); }
-            };
-            closer.Start();
             MethodInfo method = typeof(SIPPhoneForm).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
             method.Invoke(form, method.GetParameters().Length == 1 ? new object[] { form } : new object[] { form, EventArgs.Empty });
-            closer.Stop();
         }
 
         private static bool Until(Func<bool> done)
@@ -151,20 +154,28 @@ namespace IxveLix.Tests
             Assert.False(reconnect.Enabled);
         }
 
-        [Fact]
-        public void ChatLoginAndLogoutThroughTheButtons()   // needs the prosody that CI starts
+        // The chat account mario@localhost on the prosody that CI starts.
+        private static void ChatAccount(string password)
         {
             Settings s = Settings.Instance;
             s.JabberID = "mario@localhost";
-            s.JabberPassword = "mario123";
+            s.JabberPassword = password;
             s.JabberAutomaticHostPort = false;
             s.JabberHost = "127.0.0.1";
             s.JabberPort = "5222";
             s.JabberResource = "handlers";
+        }
+
+        [Fact]
+        public void ChatLoginAndLogoutThroughTheButtons()
+        {
+            ChatAccount("mario123");
             agsXMPP.XmppClientConnection con = Get<agsXMPP.XmppClientConnection>("XmppCon");
             ComboBox status = Get<ComboBox>("StatusIMcomboBoxI");
+            Label user = Get<Label>("ImUserLabel");
             Handle("loginIMbutton_Click");
             Assert.True(Until(() => Get<bool>("ImLastStateConnected") && status.Items.Count > 0));
+            Assert.Equal("mario", user.Text);
             // Set opens the status message for typing; Set again sends it and keeps it.
             TextBox message = Get<TextBox>("statusmessagetextBox");
             Handle("setStatusbutton_Click");
@@ -178,7 +189,69 @@ namespace IxveLix.Tests
             Assert.True(Until(() => !con.Authenticated && !Get<System.ComponentModel.BackgroundWorker>("backgroundWorkerLoadRosterUsersExtens").IsBusy));
             Assert.True(Get<Button>("loginIMButton").Enabled);
             Assert.Equal(0, status.Items.Count);
+            Assert.Equal("IM: not connected", user.Text);
             Assert.False(Get<System.Windows.Forms.Timer>("timerImReconnection").Enabled);
+        }
+
+        [Fact]
+        public void RefusedChatLoginIsTold()
+        {
+            ChatAccount("wrong123");
+            Handle("loginIMbutton_Click");
+            Assert.True(Until(() => messageBoxes == 1));
+            Assert.True(Until(() => Get<Button>("loginIMButton").Enabled));
+            Assert.Equal("IM: not connected", Get<Label>("ImUserLabel").Text);
+        }
+
+        [Fact]
+        public void HistorySearchKeepsTheCallsOfTheNumberOrTheName()
+        {
+            BindingSource calls = Get<BindingSource>("callsBindingSource");
+            Get<TextBox>("cdrtextBox").Text = "3473";
+            Assert.True(Until(() => calls.Count == 1));
+            Assert.Equal("3473333333", ((Calls)calls[0]).Number);
+            Get<TextBox>("cdrtextBox").Text = "esposito";
+            Assert.True(Until(() => calls.Count == 1 && ((Calls)calls[0]).Number == "0551111111"));
+        }
+
+        [Fact]
+        public void NameInTheAddressBoxOffersTheContactsNumbers()
+        {
+            Get<TextBox>("AddresstextBox").Text = "Romano";
+            Assert.True(Until(() => Application.OpenForms.OfType<ContactsGrid>().Any()));
+            ContactsGrid found = Application.OpenForms.OfType<ContactsGrid>().First();
+            List<Contacts> numbers = (List<Contacts>)typeof(ContactsGrid).GetField("contacts", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(found);
+            found.Close();
+            Assert.Equal(new[] { "0553333333", "3473333333" }, numbers.Select(c => c.Number).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void ColleaguesPhoneStatusReachesTheImPanel()
+        {
+            WPF.Controls.IMControlPanel panel = (WPF.Controls.IMControlPanel)Get<System.Windows.Forms.Integration.ElementHost>("IMelementHost").Child;
+            panel.AddRosterItem(new agsXMPP.protocol.iq.roster.RosterItem { Jid = new agsXMPP.Jid("luigi@localhost") });
+            panel.AddRosterItem(new agsXMPP.protocol.iq.roster.RosterItem { Jid = new agsXMPP.Jid("anna@localhost") });
+            Handle("timerCheckPhoneStatus_Tick");
+            Assert.True(Until(() => panel.GetRosterItem(new agsXMPP.Jid("luigi@localhost")).PhoneStatus == "busy"));
+            Assert.Equal("offline", panel.GetRosterItem(new agsXMPP.Jid("anna@localhost")).PhoneStatus);
+        }
+
+        [Fact]
+        public void ClockShowsTheTime()
+        {
+            Label clock = Get<Label>("TimeLabel");
+            Assert.True(Until(() => clock.Text != "00:00"));
+        }
+
+        [Fact]
+        public void TitleBarMinimizesAndTextBoxesHaveTheEditMenu()
+        {
+            Handle("buttonMinimize_Click");
+            Assert.Equal(FormWindowState.Minimized, form.WindowState);
+            ContextMenuStrip menu = Get<ContextMenuStrip>("TextBoxContextMenu");
+            Assert.Same(menu, Get<TextBox>("AddresstextBox").ContextMenuStrip);
+            Assert.Same(menu, Get<TextBox>("cdrtextBox").ContextMenuStrip);
+            Assert.Same(menu, Get<TextBox>("contactSearchtextBox").ContextMenuStrip);
         }
 
         [Fact]

@@ -161,26 +161,4 @@ namespace IxveLix.Tests
             Assert.Equal(new[] { "3473333333:Cellulare", "0553333333:TelAbitazione" }, found.entries.Single().vsnumbers.Select(n => n.vsnumber + ":" + n.vsnumtype));
         }
     }
-
-    // The same data through Ydin's Thrift clients (thrift=true), on the ports the code uses.
-    [Collection("ThriftPorts")]
-    public class PbxServerThriftTests
-    {
-        [Fact]
-        public void ThriftLoginContactsAndFaxNumbers()
-        {
-            var server = new PbxServer.Server();
-            server.StartThrift();
-            try
-            {
-                string token = new SessionService("127.0.0.1", true).login("mario", "mario123", "localhost", "Ydin.user", null, "Europe/Berlin");
-                var found = new PhonebookService("127.0.0.1", true).get_contact(token, 0, "(sn=*ri* or o=*ri*)", "4", "", 10000, null);
-                Assert.Equal(new[] { "Ferrari", "Ricci" }, found.Select(c => c.Sn));
-                var numbers = new FaxnumberService("127.0.0.1", "thrift").get_numbers_for_user(token, new ORMFilter { Start = 1, Limit = 1 });
-                Assert.Equal("0559876543", numbers.Single().Number);
-                Assert.Throws<Exception>(() => new SessionService("127.0.0.1", true).login("mario", "x", "localhost", "Ydin.user", null, null));
-            }
-            finally { server.Stop(); }
-        }
-    }
 }

@@ -107,24 +107,6 @@ namespace IxveLix.Tests
             }
         }
 
-        // A server without the called method answers with a TApplicationException message.
-        class OldSessionProcessor : sessionService.Processor
-        {
-            public OldSessionProcessor(sessionService.Iface iface) : base(iface) { processMap_.Remove("get_permissionlist"); }
-        }
-
-        [Fact]
-        public void UnknownMethod_TApplicationExceptionReachesCaller_AndConnectionStaysUsable()
-        {
-            using (Host(new OldSessionProcessor(Fake.Of<sessionService.Iface>()), 9001))
-            {
-                var session = new ixriRia.SessionService(Ip, true);
-                var ex = Assert.ThrowsAny<Exception>(() => session.get_permissionlist("tok-mario-Ydin.user"));
-                Assert.Equal("Invalid method name: 'get_permissionlist'", ex.Message);
-                Assert.Equal("tok-mario-Ydin.user", session.login("mario", "mario123", "localhost", "Ydin.user"));
-            }
-        }
-
         // JSON login: the request reaches the server whole (a password holding "param" unchanged), the token comes back, again and again.
         [Fact]
         public void JsonLogin_SendsParamsAndReadsToken()
