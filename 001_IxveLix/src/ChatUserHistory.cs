@@ -16,7 +16,7 @@ namespace IxveLix
         public ChatUserHistory(string bareJid, string name, string myUser)
         {
             InitializeComponent();
-            Text = "History Conversation - " + name;
+            Text = SIPPhoneForm.sipPhoneRef.resMan.GetString("HistoryConversation") + " - " + name;
 
             StringBuilder text = new StringBuilder();
             string file = HistoryFile(bareJid);

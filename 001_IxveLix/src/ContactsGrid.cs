@@ -27,7 +27,9 @@ namespace IxveLix
         private void listBoxEntries_DoubleClick(object sender, EventArgs e)
         {
             if (listBoxEntries.SelectedIndex < 0)
+            {
                 return;
+            }
             SIPPhoneForm.sipPhoneRef.StartCall(contacts[listBoxEntries.SelectedIndex].Number, "audio");
             Close();
         }
@@ -35,9 +37,13 @@ namespace IxveLix
         private void listBoxEntries_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Enter)
+            {
                 listBoxEntries_DoubleClick(sender, e);
+            }
             else if (e.KeyCode == Keys.Escape)
+            {
                 Close();
+            }
         }
 
         private void ContactsGrid_Deactivate(object sender, EventArgs e)

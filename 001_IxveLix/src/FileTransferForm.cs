@@ -38,13 +38,17 @@ namespace IxveLix.FileTransferXMPP
         {
             OpenFileDialog dialog = new OpenFileDialog();
             if (dialog.ShowDialog() == DialogResult.OK)
+            {
                 textBoxFile.Text = dialog.FileName;
+            }
         }
 
         private void buttonSend_Click(object sender, EventArgs e)
         {
             if (!File.Exists(textBoxFile.Text))
+            {
                 return;
+            }
             buttonSend.Enabled = false;
             buttonBrowse.Enabled = false;
             file = File.OpenRead(textBoxFile.Text);
@@ -68,9 +72,13 @@ namespace IxveLix.FileTransferXMPP
         {
             Element e = new Element(tag, null, ns);
             for (int i = 0; i < attributes.Length; i += 2)
+            {
                 e.SetAttribute(attributes[i], attributes[i + 1]);
+            }
             if (parent != null)
+            {
                 parent.AddChild(e);
+            }
             return e;
         }
 
@@ -97,7 +105,9 @@ namespace IxveLix.FileTransferXMPP
         private void Step(IQ iq, Action next)
         {
             if (IsDisposed || !IsHandleCreated)
+            {
                 return;
+            }
             BeginInvoke(new Action(delegate
             {
                 if (iq.Type != IqType.result)
@@ -137,7 +147,9 @@ namespace IxveLix.FileTransferXMPP
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
             if (file != null)
+            {
                 file.Close();
+            }
             base.OnFormClosed(e);
         }
     }

@@ -23,18 +23,24 @@ namespace IxveLix
             for (int i = 1; i <= 6; ++i)
             {
                 if (i == m_curLineId)
+                {
                     continue;
+                }
                 MyAVSession session = SIPPhoneForm.sipPhoneRef.getSessionByLineId(i);
                 listBoxLines.Items.Add("Line " + i + ((session != null) ? " - " + session.RemotePartyUri : ""));
             }
             if (listBoxLines.Items.Count > 0)
+            {
                 listBoxLines.SelectedIndex = 0;
+            }
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
             if (listBoxLines.SelectedItem == null)
+            {
                 return;
+            }
             // "Line N - ..." : the id is the number after "Line ".
             m_selLineId = Convert.ToInt32(listBoxLines.SelectedItem.ToString().Substring(5, 1));
             DialogResult = DialogResult.OK;

@@ -28,7 +28,9 @@ namespace IxveLix
         private void client_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
         {
             if (IsDisposed)
+            {
                 return;
+            }
             if (e.Error != null)
             {
                 textBoxPage.Text = e.Error.Message;

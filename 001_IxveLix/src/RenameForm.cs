@@ -36,7 +36,9 @@ namespace IxveLix
         {
             string name = textBoxName.Text.Trim();
             if (name == "")
+            {
                 return;
+            }
             if (jid != null)
             {
                 con.RosterManager.UpdateRosterItem(jid, name, group);

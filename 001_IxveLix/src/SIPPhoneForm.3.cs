@@ -951,7 +951,9 @@ namespace IxveLix
                 // The USB device is closed before the flags are set; if this throws, the catch
                 // shows the message and the application stays open.
                 if (usbPhone != null)
+                {
                     usbPhone.CloseDevice();
+                }
                 canClose = true;
                 keyboard.canclose = true;
                 videoReceivedForm.canClose = true;

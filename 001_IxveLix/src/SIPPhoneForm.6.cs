@@ -234,24 +234,34 @@ namespace IxveLix
         private void SetCallEstablished(int lineId, int sessionId, bool established)
         {
             if (lineId < 1)
+            {
                 return;
+            }
             LineInfo lnInfo = GetLine(lineId);
             lnInfo.m_bCallEstablished = established;
             lnInfo.m_bCallHeld = false;
             foreach (LineInfo line in m_lineConnections)
+            {
                 line.m_conn.Remove(sessionId);
+            }
             RemoveConnection(sessionId);
             if (established)
             {
                 lnInfo.m_conn[sessionId] = getSessionByLineId(lineId).RemotePartyUri;
                 startCallDurationTimer(lnInfo);
                 if (lineId == m_curLineId)
+                {
                     DisplayConnection(new KeyValuePair<int, string>(sessionId, lnInfo.m_conn[sessionId]));
+                }
             }
             else if (lnInfo.m_callDurationTimer != null)
+            {
                 lnInfo.m_callDurationTimer.Stop();
+            }
             if (lineId == m_curLineId)
+            {
                 ChageControlsState(lnInfo);
+            }
         }
 
         private void incomingCallDisplay(MyInviteSession session)

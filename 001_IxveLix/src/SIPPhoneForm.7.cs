@@ -525,7 +525,9 @@ namespace IxveLix
             WPF.Controls.IMControlPanel a = (WPF.Controls.IMControlPanel)IMelementHost.Child;
             a.AddGroup(groupName);
             if (rosterControl.Nodes[groupName] == null)
+            {
                 rosterControl.Nodes.Add(groupName, groupName);
+            }
         }
 
        public void RenameGroup(string oldGroupName, string groupName)

@@ -164,11 +164,17 @@ namespace IxveLix
                 LOG.Error(ex.Message, ex);
             }
             if (!File.Exists(cfgFileName))
+            {
                 CreateSettingsFile();
+            }
             if (!File.Exists(usrSettings))
+            {
                 CreateUsrSettingsFile();
+            }
             else
+            {
                 UpdateSettingsFile();
+            }
             Settings.Reload();
             resMan = new System.Resources.ResourceManager(Settings.Instance.Language.Equals("EN") ? "IxveLix.Vocabularyen-EN" : "IxveLix.Vocabularyit-IT", System.Reflection.Assembly.GetExecutingAssembly());
             OS = Environment.OSVersion.Platform == PlatformID.Win32NT && Environment.OSVersion.Version >= new Version(6, 1) ? "7" : "";
@@ -228,11 +234,17 @@ namespace IxveLix
                 return;
             }
             if (pres.From == null)
+            {
                 return;
+            }
             if (pres.Type == PresenceType.subscribe)
+            {
                 XmppCon.PresenceManager.ApproveSubscriptionRequest(pres.From);
+            }
             if (pres.Type != PresenceType.available && pres.Type != PresenceType.unavailable)
+            {
                 return;
+            }
             updatePresenceFile(pres);
             rosterControl.SetPresence(pres);
             ((WPF.Controls.IMControlPanel)IMelementHost.Child).SetPresence(pres);
@@ -247,7 +259,9 @@ namespace IxveLix
                 return;
             }
             if (msg.Type != MessageType.chat || msg.From == null || String.IsNullOrEmpty(msg.Body) || Util.ChatForms.Contains(msg.From.Bare))
+            {
                 return;
+            }
             agsXMPP.ui.roster.RosterNode node = rosterControl.GetRosterItem(msg.From);
             SessionForm chat = new SessionForm(msg.From, XmppCon, node == null ? null : node.RosterItem.Name, node == null ? null : node.Presence);
             chat.Show();
@@ -305,7 +319,9 @@ namespace IxveLix
         private bool CheckPermission(int section)
         {
             if (!Settings.Instance.OrchestraVS.Equals("5"))
+            {
                 return true;
+            }
             try
             {
                 int perms = new WSLanvaVoDll.PBX.Users(Settings.Instance.IP).getUserPerms(GetUserToken());
@@ -339,7 +355,9 @@ namespace IxveLix
                 }
                 int priority;
                 if (Int32.TryParse(Settings.Instance.IMpriority, out priority))
+                {
                     XmppCon.Priority = priority;
+                }
                 this.Cursor = Cursors.WaitCursor;
                 XmppCon.Open();
             }
@@ -349,7 +367,9 @@ namespace IxveLix
                 LOG.Error(ex.Message, ex);
                 // The reconnection timer tries again by itself, without a message each time.
                 if (!autoImReconnectionState)
+                {
                     MessageBox.Show(resMan.GetString("IMConnectionError"), "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                }
             }
         }
 
@@ -359,7 +379,9 @@ namespace IxveLix
             {
                 usbPhone = VSUSBPhone.USB_Driver.UsbPhoneDriver.OpenDevice();
                 if (usbPhone != null)
+                {
                     usbPhone.ReadyDevice();
+                }
             }
             catch (Exception ex)
             {
@@ -371,14 +393,18 @@ namespace IxveLix
         private void LoadPbxUsers()
         {
             if (!backgroundWorkerLoadPbxUsers.IsBusy)
+            {
                 backgroundWorkerLoadPbxUsers.RunWorkerAsync();
+            }
         }
 
         /// <summary>Looks up the extensions of the roster users (a copy of rosterUsernames).</summary>
         private void LoadRosterUsersExten()
         {
             if (!backgroundWorkerLoadRosterUsersExtens.IsBusy)
+            {
                 backgroundWorkerLoadRosterUsersExtens.RunWorkerAsync(new List<string>(rosterUsernames));
+            }
         }
 
         /// <summary>
@@ -427,8 +453,12 @@ namespace IxveLix
                 doc.XmlResolver = null;
                 doc.Load(file);
                 foreach (XmlElement element in doc.SelectNodes("statuses/status"))
+                {
                     if (element.GetAttribute("name").Equals(status))
+                    {
                         result.Message = element.InnerText;
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -447,8 +477,12 @@ namespace IxveLix
                 doc.XmlResolver = null;
                 doc.Load(customStatusFile);
                 foreach (XmlElement element in doc.SelectNodes("statuses/status"))
+                {
                     if (!standard.Contains(element.GetAttribute("name")))
+                    {
                         StatusIMcomboBoxI.Items.Add(new ComboBoxImgItem(element.GetAttribute("name"), 0));
+                    }
+                }
             }
             catch (Exception ex)
             {
@@ -462,7 +496,9 @@ namespace IxveLix
             XmlDocument doc = new XmlDocument();
             XmlElement user = doc.CreateElement("user");
             foreach (string name in new[] { "jabberid", "presence", "status" })
+            {
                 user.AppendChild(doc.CreateElement(name));
+            }
             doc.AppendChild(doc.CreateElement("users")).AppendChild(user);
             doc.Save(presenceFile);
         }
@@ -490,9 +526,13 @@ namespace IxveLix
                 using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Microsoft\Windows\CurrentVersion\Run"))
                 {
                     if (run)
+                    {
                         key.SetValue("IxveLix", "\"" + Application.ExecutablePath + "\"");
+                    }
                     else if (key.GetValue("IxveLix") != null)
+                    {
                         key.DeleteValue("IxveLix");
+                    }
                 }
             }
             catch (Exception ex)

@@ -36,9 +36,13 @@ namespace IxveLix
         private void ShowPanel(Panel panel, Button button)
         {
             foreach (Panel p in new[] { Impanel, Historypanel, Phonebookpanel, Smspanel, FaxSendpanel, FaxInpanel, FaxOutpanel })
+            {
                 p.Visible = p == panel;
+            }
             foreach (Button b in new[] { IMbutton, Historybutton, Phonebookbutton, Smsbutton, Faxbutton, FaxInbutton, FaxOutbutton })
+            {
                 b.BackColor = b == button ? SystemColors.ControlLightLight : Color.Transparent;
+            }
         }
 
         private void button1_Click_4(object sender, EventArgs e)
@@ -99,9 +103,13 @@ namespace IxveLix
             IMbutton.Visible = im;
             // The marked button tells the panel shown (Visible reads false before the window shows).
             if (!im && IMbutton.BackColor == SystemColors.ControlLightLight)
+            {
                 ShowPanel(Phonebookpanel, Phonebookbutton);
+            }
             else if (!soft)
+            {
                 ShowPanel(Impanel, IMbutton);
+            }
             viewSoftIMtoolStripMenuItem.Checked = soft && im;
             viewIMtoolStripMenuItem.Checked = !soft;
             viewSofttoolStripMenuItem.Checked = !im;
@@ -168,12 +176,16 @@ namespace IxveLix
             List<Contacts> contacts = LoadContactsGrid(search, true);
             this.Cursor = Cursors.Arrow;
             if (contacts == null)
+            {
                 return;
+            }
             ContextMenuStrip menu = new ContextMenuStrip();
             foreach (Contacts contact in contacts)
             {
                 if (!contact.NumberType.Contains(numberType))
+                {
                     continue;
+                }
                 Contacts found = contact;
                 menu.Items.Add(contact.NameAndCompany + "  " + contact.NumberType, null,
                     delegate { grid.Rows.Add(found.NameAndCompany, found.Number); });
@@ -184,7 +196,9 @@ namespace IxveLix
         private void RemoveRecipient(DataGridView grid, DataGridViewCellEventArgs e, string cancelColumn)
         {
             if (e.RowIndex >= 0 && grid.Columns[e.ColumnIndex].Name.Equals(cancelColumn))
+            {
                 grid.Rows.RemoveAt(e.RowIndex);
+            }
         }
 
         #endregion
@@ -203,7 +217,9 @@ namespace IxveLix
             param.Add("token", GetUserToken());
             List<KeyValuePair<string, string>> sims = new List<KeyValuePair<string, string>>();
             foreach (JToken device in JArray.Parse(Request.getJsonData(Request.CallWebMethod(SmsUrl("get_gsm_devices"), param))))
+            {
                 sims.Add(new KeyValuePair<string, string>((string)device["id"], (string)device["name"]));
+            }
             e.Result = sims;
         }
 
@@ -216,9 +232,13 @@ namespace IxveLix
             }
             SimcomboBox.DisplayMember = "Value";
             foreach (KeyValuePair<string, string> sim in (List<KeyValuePair<string, string>>)e.Result)
+            {
                 SimcomboBox.Items.Add(sim);
+            }
             if (SimcomboBox.Items.Count > 0)
+            {
                 SimcomboBox.SelectedIndex = 0;
+            }
         }
 
         private void addSmsRecipientbutton_Click(object sender, EventArgs e)
@@ -264,7 +284,9 @@ namespace IxveLix
             }
             List<string> numbers = new List<string>();
             foreach (DataGridViewRow row in SmsRecipientsdataGridView.Rows)
+            {
                 numbers.Add(row.Cells["SmsNumber"].Value.ToString());
+            }
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -282,9 +304,13 @@ namespace IxveLix
                     smsBodytextBox.Text = "";
                 }
                 else if (resp.message != null && resp.message.Contains("Unallowed function for user"))
+                {
                     MessageBox.Show(resMan.GetString("SmsNoPermission"), "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
                 else
+                {
                     MessageBox.Show(resp.message, "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
             catch (Exception ex)
             {
@@ -301,7 +327,9 @@ namespace IxveLix
         private void browsebutton_Click(object sender, EventArgs e)
         {
             if (openFileDialog.ShowDialog() == DialogResult.OK)
+            {
                 faxpathfiletextBox.Text = openFileDialog.FileName;
+            }
         }
 
         private void addfaxnumberbutton_Click(object sender, EventArgs e)
@@ -328,9 +356,13 @@ namespace IxveLix
                 return;
             }
             foreach (TFaxnumber faxnumber in (List<TFaxnumber>)e.Result)
+            {
                 FaxSenderscomboBox.Items.Add(faxnumber.Number);
+            }
             if (FaxSenderscomboBox.Items.Count > 0)
+            {
                 FaxSenderscomboBox.SelectedIndex = 0;
+            }
         }
 
         private void searchFaxIntextBox_TextChanged(object sender, EventArgs e)
@@ -374,7 +406,9 @@ namespace IxveLix
         private void ShowFaxDocument(DataGridView grid, DataGridViewCellEventArgs e, string previewColumn)
         {
             if (e.RowIndex < 0 || !grid.Columns[e.ColumnIndex].Name.Equals(previewColumn))
+            {
                 return;
+            }
             Fax fax = (Fax)grid.Rows[e.RowIndex].DataBoundItem;
             string name = Path.GetFileName(fax.DocumentName ?? "");
             string file = Path.Combine(Path.GetTempPath(), name != "" ? name : fax.Id + ".pdf");
@@ -461,7 +495,9 @@ namespace IxveLix
             if (this.InvokeRequired)
             {
                 if (!this.IsDisposed)
+                {
                     this.BeginInvoke(new ObjectHandler(XmppCon_OnClose), new object[] { sender });
+                }
                 return;
             }
             this.Cursor = Cursors.Arrow;
@@ -479,7 +515,9 @@ namespace IxveLix
             autoAwayIndex = 0;
             updateAppStatus();
             if (ImLastStateConnected && userpanel.Enabled)
+            {
                 timerImReconnection.Start();
+            }
         }
 
         /// <summary>
@@ -506,7 +544,9 @@ namespace IxveLix
         {
             timerImReconnection.Stop();
             if (XmppCon.Authenticated || !ImLastStateConnected || !userpanel.Enabled)
+            {
                 return;
+            }
             autoImReconnectionState = true;
             ConnectIM();
             timerImReconnection.Start();
@@ -525,7 +565,9 @@ namespace IxveLix
         private void StatusIMcomboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (!(StatusIMcomboBoxI.SelectedItem is ComboBoxImgItem))
+            {
                 return;
+            }
             DndcheckBox.Checked = StatusIMcomboBoxI.SelectedIndex == 4;
             updatePresenceFile(StatusIMcomboBoxI.Text, ReadStatusMessage(customStatusFile, StatusName()).Message);
         }
@@ -542,7 +584,9 @@ namespace IxveLix
         private void setStatusbutton_Click(object sender, EventArgs e)
         {
             if (!(StatusIMcomboBoxI.SelectedItem is ComboBoxImgItem))
+            {
                 return;
+            }
             statusmessagetextBox.ReadOnly = !statusmessagetextBox.ReadOnly;
             if (!statusmessagetextBox.ReadOnly)
             {
@@ -556,8 +600,12 @@ namespace IxveLix
                 doc.Load(customStatusFile);
                 XmlElement status = null;
                 foreach (XmlElement element in doc.SelectNodes("statuses/status"))
+                {
                     if (element.GetAttribute("name").Equals(StatusName()))
+                    {
                         status = element;
+                    }
+                }
                 if (status == null)
                 {
                     status = doc.CreateElement("status");
@@ -578,7 +626,9 @@ namespace IxveLix
         private void DndcheckBox_CheckedChanged(object sender, EventArgs e)
         {
             if (StatusIMcomboBoxI.Items.Count > 4 && (DndcheckBox.Checked || StatusIMcomboBoxI.SelectedIndex == 4))
+            {
                 StatusIMcomboBoxI.SelectedIndex = DndcheckBox.Checked ? 4 : 0;
+            }
         }
 
         private static double Minutes(string value)
@@ -595,13 +645,19 @@ namespace IxveLix
         private void InactivityTimer_Tick(object sender, EventArgs e)
         {
             if (StatusIMcomboBoxI.Items.Count < 5)
+            {
                 return;
+            }
             double idle = _inactiveTimeRetriever.GetInactiveTime().TotalMinutes;
             int index = 0;
             if (Settings.Instance.AutoExtentedAwayStatus && idle >= Minutes(Settings.Instance.AutoExtendedAwayTime))
+            {
                 index = 2;
+            }
             else if (Settings.Instance.AutoAwayStatus && idle >= Minutes(Settings.Instance.AutoAwayTime))
+            {
                 index = 1;
+            }
             int current = StatusIMcomboBoxI.SelectedIndex;
             if (index > 0 && (current == 0 || current == autoAwayIndex))
             {
@@ -611,7 +667,9 @@ namespace IxveLix
             else if (index == 0 && autoAwayIndex > 0)
             {
                 if (current == autoAwayIndex)
+                {
                     StatusIMcomboBoxI.SelectedIndex = 0;
+                }
                 autoAwayIndex = 0;
             }
         }
@@ -638,7 +696,9 @@ namespace IxveLix
         {
             string jid = AskText("Jabber ID");
             if (jid == null)
+            {
                 return;
+            }
             XmppCon.RosterManager.AddRosterItem(new Jid(jid), null, null);
             XmppCon.PresenceManager.Subscribe(new Jid(jid));
         }
@@ -647,20 +707,26 @@ namespace IxveLix
         {
             string group = AskText("Group");
             if (group != null)
+            {
                 AddNewGroup(group);
+            }
         }
 
         /// <summary>Finds the extensions of the roster users (a List&lt;string&gt; of user names).</summary>
         private void backgroundWorkerLoadRosterUsersExtens_DoWork(object sender, DoWorkEventArgs e)
         {
             foreach (string username in (List<string>)e.Argument)
+            {
                 getExtenFromUser(username);
+            }
         }
 
         private void backgroundWorkerLoadRosterUsersExtens_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
+            {
                 LOG.Error(e.Error.Message, e.Error);
+            }
         }
 
         /// <summary>
@@ -671,15 +737,21 @@ namespace IxveLix
         private void backgroundWorkerLoadPbxUsers_DoWork(object sender, DoWorkEventArgs e)
         {
             if (!Settings.Instance.OrchestraVS.Equals("6"))
+            {
                 return;
+            }
             foreach (TUser user in new UserService(Settings.Instance.IP).unprivileged_read(GetUserToken(), "", "1", "200", "0"))
+            {
                 getExtenFromUser(user.Username);
+            }
         }
 
         private void backgroundWorkerLoadPbxUsers_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (e.Error != null)
+            {
                 LOG.Error(e.Error.Message, e.Error);
+            }
         }
 
         #endregion
@@ -702,16 +774,22 @@ namespace IxveLix
         {
             RosterNode node = rosterControl.SelectedItem();
             if (node != null)
+            {
                 OpenChatWindow(node.RosterItem.Jid, RosterName(node.RosterItem), node.Presence);
+            }
         }
 
         private void renameToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RosterItem item = SelectedRosterItem();
             if (item != null)
+            {
                 OpenRenameItemWindows(item.Name, item.Jid, item.GetGroups().Count > 0 ? item.GetGroups()[0].Name : "");
+            }
             else if (rosterControl.SelectedNode != null)   // a group
+            {
                 OpenRenameGroup(rosterControl.SelectedNode.Text, null, null);
+            }
         }
 
         private void moveToolStripMenuItem_Click(object sender, EventArgs e)
@@ -719,21 +797,27 @@ namespace IxveLix
             RosterItem item = SelectedRosterItem();
             string group = item == null ? null : AskText("Group");
             if (group != null)
+            {
                 UpdateItemGroup(item.Jid, item.Name, group);
+            }
         }
 
         private void deletetoolStripMenuItem_Click(object sender, EventArgs e)
         {
             RosterItem item = SelectedRosterItem();
             if (item != null)
+            {
                 RemoveItem(item.Jid);
+            }
         }
 
         private void historyToolStripMenuItem_Click(object sender, EventArgs e)
         {
             RosterItem item = SelectedRosterItem();
             if (item != null)
+            {
                 OpenChatHistoryWindow(item.Jid, RosterName(item));
+            }
         }
 
         #endregion
@@ -744,21 +828,27 @@ namespace IxveLix
         {
             TextBoxBase box = TextBoxContextMenu.SourceControl as TextBoxBase;
             if (box != null)
+            {
                 box.Cut();
+            }
         }
 
         private void copy_Click(object sender, EventArgs e)
         {
             TextBoxBase box = TextBoxContextMenu.SourceControl as TextBoxBase;
             if (box != null)
+            {
                 box.Copy();
+            }
         }
 
         private void paste_Click(object sender, EventArgs e)
         {
             TextBoxBase box = TextBoxContextMenu.SourceControl as TextBoxBase;
             if (box != null)
+            {
                 box.Paste();
+            }
         }
 
         #endregion
@@ -773,7 +863,9 @@ namespace IxveLix
         {
             timerCheckUpdates.Stop();
             if (!backgroundWorkerCheckUpdate.IsBusy)
+            {
                 backgroundWorkerCheckUpdate.RunWorkerAsync();
+            }
         }
 
         /// <summary>The check without messages (checkUpdate()), off the window's thread.</summary>
@@ -804,14 +896,18 @@ namespace IxveLix
         private void SIPPhoneForm_SizeChanged(object sender, EventArgs e)
         {
             if (WindowState != FormWindowState.Minimized && phonenotifyIcon.Tag != null && phonenotifyIcon.Tag.ToString().Contains("missedcall"))
+            {
                 timerViewMissedCall.Start();
+            }
         }
 
         private void timerViewMissedCall_Tick(object sender, EventArgs e)
         {
             timerViewMissedCall.Stop();
             if (Navigationpanel.Enabled)
+            {
                 ShowPanel(Historypanel, Historybutton);
+            }
             SIPPhoneForm_Activated(sender, e);
         }
 

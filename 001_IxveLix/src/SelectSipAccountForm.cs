@@ -23,7 +23,9 @@ namespace IxveLix
                     + (showPassword ? " / " + account.SipPassword : ""));
             }
             if (accounts.Count > 0)
+            {
                 listBoxAccounts.SelectedIndex = 0;
+            }
         }
 
         public SIPAccount getSelectedSipAccount()
@@ -34,7 +36,9 @@ namespace IxveLix
         private void buttonOK_Click(object sender, EventArgs e)
         {
             if (listBoxAccounts.SelectedIndex < 0)
+            {
                 return;
+            }
             selected = accounts[listBoxAccounts.SelectedIndex];
             DialogResult = DialogResult.OK;
             Close();

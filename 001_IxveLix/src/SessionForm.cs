@@ -115,7 +115,9 @@ namespace IxveLix
         private void sipService_onInviteEvent(object sender, InviteEventArgs e)
         {
             if (session == null || e.SessionId != session.Id || !IsHandleCreated)
+            {
                 return;
+            }
             BeginInvoke(new Action<InviteEventTypes, string>(ShowCallState), e.Type, e.Phrase);
         }
 
@@ -166,7 +168,9 @@ namespace IxveLix
         private void buttonHangup_Click(object sender, EventArgs e)
         {
             if (session != null)
+            {
                 session.HangUp();
+            }
         }
 
         private void buttonKeypad_Click(object sender, EventArgs e)
@@ -179,7 +183,9 @@ namespace IxveLix
         {
             string body = textBoxMessage.Text;
             if (jid == null || body.Trim() == "")
+            {
                 return;
+            }
             con.Send(new Message(jid, MessageType.chat, body));
             ShowMessage(con.MyJID.User, body);
             ChatUserHistory.AddMessage(jid.Bare, "out", body);
@@ -193,7 +199,9 @@ namespace IxveLix
         internal void con_OnMessage(object sender, Message msg)
         {
             if (msg.From == null || msg.From.Bare != jid.Bare || String.IsNullOrEmpty(msg.Body) || !IsHandleCreated)
+            {
                 return;
+            }
             BeginInvoke(new Action(delegate
             {
                 ShowMessage(nick, msg.Body);
@@ -218,7 +226,9 @@ namespace IxveLix
             {
                 con.OnMessage -= con_OnMessage;
                 if (Util.ChatForms[jid.Bare] == this)
+                {
                     Util.ChatForms.Remove(jid.Bare);
+                }
             }
         }
     }

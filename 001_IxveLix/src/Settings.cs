@@ -24,7 +24,9 @@ namespace IxveLix
                 {
                     folder = Environment.GetEnvironmentVariable("IXVELIX_HOME");
                     if (String.IsNullOrEmpty(folder))
+                    {
                         folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "IxveLix");
+                    }
                 }
                 return folder;
             }
@@ -45,7 +47,9 @@ namespace IxveLix
             get
             {
                 if (instance == null)
+                {
                     instance = new Settings();
+                }
                 return instance;
             }
         }
@@ -54,9 +58,13 @@ namespace IxveLix
         {
             doc.XmlResolver = null;
             if (File.Exists(FilePath))
+            {
                 doc.Load(FilePath);
+            }
             else
+            {
                 doc.AppendChild(doc.CreateElement("params"));
+            }
         }
 
         /// <summary>Drops the loaded values, so the next Instance reads the file again.</summary>
@@ -81,7 +89,9 @@ namespace IxveLix
         {
             XmlNode node = doc.DocumentElement.SelectSingleNode(key);
             if (node == null)
+            {
                 node = doc.DocumentElement.AppendChild(doc.CreateElement(key));
+            }
             node.InnerText = value ?? "";
         }
 

@@ -43,7 +43,9 @@ namespace IxveLix
                     LASTINPUTINFO info = new LASTINPUTINFO();
                     info.cbSize = (uint)Marshal.SizeOf(info);
                     if (GetLastInputInfo(ref info))
+                    {
                         return TimeSpan.FromMilliseconds(unchecked((uint)Environment.TickCount - info.dwTime));
+                    }
                 }
                 catch (Exception)
                 {
@@ -55,7 +57,9 @@ namespace IxveLix
             {
                 // WM_KEYDOWN..WM_KEYUP (0x100-0x101) and the mouse messages (0x200-0x20E).
                 if ((m.Msg >= 0x100 && m.Msg <= 0x101) || (m.Msg >= 0x200 && m.Msg <= 0x20E))
+                {
                     lastInput = DateTime.Now;
+                }
                 return false;
             }
         }

@@ -32,7 +32,9 @@ namespace IxveLix.WPF.Controls
                 get
                 {
                     if (Jid == null)
+                    {
                         return Name;
+                    }
                     string text = "    " + (string.IsNullOrEmpty(Name) ? Jid.Bare : Name) + (Online ? " (online)" : " (offline)");
                     return string.IsNullOrEmpty(PhoneStatus) ? text : text + " - " + PhoneStatus;
                 }
@@ -53,7 +55,9 @@ namespace IxveLix.WPF.Controls
         private void OnLoaded(object sender, System.Windows.RoutedEventArgs e)
         {
             if (Content != null)
+            {
                 return;
+            }
             ListBox list = new ListBox();
             list.ItemsSource = shown;
             list.DisplayMemberPath = "Text";
@@ -61,7 +65,9 @@ namespace IxveLix.WPF.Controls
             {
                 RosterEntry entry = list.SelectedItem as RosterEntry;
                 if (entry != null && entry.Jid != null)
+                {
                     SIPPhoneForm.sipPhoneRef.OpenChatWindow(entry.Jid, entry.Name, entry.Presence);
+                }
             };
             Content = list;
         }
@@ -82,7 +88,9 @@ namespace IxveLix.WPF.Controls
             entry.Name = item.Name;
             entry.Group = item.GetGroups().Count > 0 ? item.GetGroups()[0].Name : "";
             if (!groups.Contains(entry.Group))
+            {
                 groups.Add(entry.Group);
+            }
             Refresh();
         }
 
@@ -116,7 +124,9 @@ namespace IxveLix.WPF.Controls
         public void AddGroup(string groupName)
         {
             if (!groups.Contains(groupName))
+            {
                 groups.Add(groupName);
+            }
             Refresh();
         }
 
@@ -125,13 +135,17 @@ namespace IxveLix.WPF.Controls
         {
             groups.Remove(oldGroupName);
             if (!groups.Contains(groupName))
+            {
                 groups.Add(groupName);
+            }
             foreach (RosterEntry entry in items)
+            {
                 if (entry.Group == oldGroupName)
                 {
                     entry.Group = groupName;
                     SIPPhoneForm.sipPhoneRef.UpdateItemGroup(entry.Jid, entry.Name, groupName);
                 }
+            }
             Refresh();
         }
 
@@ -163,9 +177,13 @@ namespace IxveLix.WPF.Controls
                     && (filter == "all" || (filter == "online") == p.Online));
                 members.Sort((a, b) => string.Compare(a.Text, b.Text));
                 if (group != "")
+                {
                     shown.Add(new RosterEntry { Name = group });
+                }
                 foreach (RosterEntry entry in members)
+                {
                     shown.Add(entry);
+                }
             }
         }
     }
