@@ -607,7 +607,7 @@ namespace IxveLix
         {
             try
             {
-                string text = Clipboard.ContainsText() ? Clipboard.GetText() : "";
+                string text = Clipboard.GetText();
                 if (clipboardText != null && text != "" && text != clipboardText)
                 {
                     GetClipboardData();

@@ -217,9 +217,12 @@ namespace IxveLix
             sipService.onSubscriptionEvent += sipService_onSubscriptionEvent;
             configurationService.onConfigurationEvent += configurationService_onConfigurationEvent;
             Win32ServiceManager.SharedManager.Start();
-            AddresstextBox.ContextMenuStrip = TextBoxContextMenu;
-            contactSearchtextBox.ContextMenuStrip = TextBoxContextMenu;
-            cdrtextBox.ContextMenuStrip = TextBoxContextMenu;
+            foreach (TextBox box in new TextBox[] { AddresstextBox, contactSearchtextBox, cdrtextBox })
+            {
+                // Mono gives a text box a menu of its own, which would be shown instead of this one.
+                box.ContextMenu = null;
+                box.ContextMenuStrip = TextBoxContextMenu;
+            }
             timerClock.Start();
             timerCheckClipboard.Start();
         }

@@ -244,14 +244,22 @@ namespace IxveLix.Tests
         }
 
         [Fact]
-        public void TitleBarMinimizesAndTextBoxesHaveTheEditMenu()
+        public void TitleBarMinimizesAndTextBoxesOfferCutCopyPaste()
         {
             Handle("buttonMinimize_Click");
             Assert.Equal(FormWindowState.Minimized, form.WindowState);
             ContextMenuStrip menu = Get<ContextMenuStrip>("TextBoxContextMenu");
             Assert.Same(menu, Get<TextBox>("AddresstextBox").ContextMenuStrip);
             Assert.Same(menu, Get<TextBox>("cdrtextBox").ContextMenuStrip);
-            Assert.Same(menu, Get<TextBox>("contactSearchtextBox").ContextMenuStrip);
+            TextBox search = Get<TextBox>("contactSearchtextBox");
+            Clipboard.SetText("Ricci");
+            // A right click on the box (the message the window system sends) opens the menu on it.
+            Message click = Message.Create(search.Handle, 0x007B /* WM_CONTEXTMENU */, search.Handle, new IntPtr(-1));
+            typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(search, new object[] { click });
+            Assert.True(menu.Visible);
+            Handle("paste_Click");
+            menu.Close();
+            Assert.Equal("Ricci", search.Text);
         }
 
         [Fact]
