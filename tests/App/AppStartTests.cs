@@ -164,13 +164,7 @@ namespace IxveLix.Tests
             Assert.NotEqual(IntPtr.Zero, form.Handle);   // as when shown: the SIP thread reports through it
             BogheCore.Services.ISipService sip = BogheCore.Services.Win32ServiceManager.SharedManager.SipService;
             sip.Register();
-            DateTime until = DateTime.Now.AddSeconds(8);
-            while (!sip.IsRegistered && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(sip.IsRegistered);
+            Assert.True(FormsTests.Pump(() => sip.IsRegistered));
             // The refusal is told in a message box: close it as soon as it is open.
             System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
             closer.Tick += (s, e) =>
@@ -182,12 +176,7 @@ namespace IxveLix.Tests
             closer.Start();
             typeof(SIPPhoneForm).GetMethod("CheckLicense", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
             closer.Stop();
-            until = DateTime.Now.AddSeconds(8);
-            while (sip.IsRegistered && DateTime.Now < until)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
+            FormsTests.Pump(() => !sip.IsRegistered);
 
             // The call panel, the navigation and the main bar are locked, and SIP is unregistered.
             Assert.False(Field<Panel>(form, "panel1").Enabled);

@@ -100,7 +100,7 @@ namespace IxveLix.Tests
             return (T)f.Controls.Find(name, true)[0];
         }
 
-        private static bool Pump(Func<bool> done, int seconds = 8)
+        internal static bool Pump(Func<bool> done, int seconds = 8)
         {
             DateTime until = DateTime.Now.AddSeconds(seconds);
             while (!done() && DateTime.Now < until)
