@@ -16,7 +16,7 @@ namespace agsXMPP.ui.roster
     /// <summary>The roster as a tree: one node per group, with the group's contacts under it.</summary>
     public class RosterControl : TreeView
     {
-        /// <summary>Adds or updates a contact; a new one, or one of an open group, is shown in an open group.</summary>
+        /// <summary>Adds or updates a contact, keeping its presence shown; a new one, or one of an open group, is shown in an open group.</summary>
         public void AddRosterItem(RosterItem item)
         {
             RosterNode node = GetRosterItem(item.Jid);
@@ -32,6 +32,8 @@ namespace agsXMPP.ui.roster
             groupNode.Nodes.Add(node);
             if (expanded)
                 groupNode.Expand();
+            if (node.Presence != null)
+                SetPresence(node.Presence);
         }
 
         public void RemoveRosterItem(RosterItem item)

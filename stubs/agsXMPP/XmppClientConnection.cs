@@ -324,12 +324,13 @@ namespace agsXMPP
             }, null);
         }
 
-        /// <summary>Logged in: tells the app, fetches the roster, then sends the user's presence.</summary>
+        /// <summary>
+        /// Logged in: asks for the roster, then tells the app, so that the roster comes before the contacts'
+        /// presences even when the app sends its own presence at login; sends the user's presence after the roster.
+        /// </summary>
         private void Login()
         {
             Authenticated = true;
-            if (OnLogin != null)
-                OnLogin(this);
             IQ iq = new IQ(IqType.get);
             iq.AddChild(new Element("query", null, "jabber:iq:roster"));
             IqGrabber.SendIq(iq, (s, r, d) =>
@@ -344,6 +345,8 @@ namespace agsXMPP
                     OnRosterEnd(this);
                 SendMyPresence();
             }, null);
+            if (OnLogin != null)
+                OnLogin(this);
         }
 
         internal void RaiseAgents(List<Agent> agents)

@@ -360,7 +360,7 @@ namespace IxveLix.Tests
         }
 
         /// <summary>
-        /// The app logs in to IM at start as mario; luigi is a second client of the test.
+        /// The app logs in to IM at start as mario; luigi is a second client of the test, online and in mario's roster.
         /// </summary>
         private XmppClientConnection StartIM()
         {
@@ -370,12 +370,30 @@ namespace IxveLix.Tests
             Settings.Instance.Save();
             luigi = new XmppClientConnection { Username = "luigi", Server = "localhost", Password = "luigi123", Resource = "test", ConnectServer = "127.0.0.1", Port = 5222 };
             luigi.OnLogin += s => luigi.SendMyPresence();
+            luigi.OnPresence += (s, p) => { if (p.Type == PresenceType.subscribe) luigi.PresenceManager.ApproveSubscriptionRequest(p.From); };
             luigi.Open();
+            // mario's contact luigi is online: mario, from another client, sees his presence once luigi approves.
+            XmppClientConnection other = new XmppClientConnection { Username = "mario", Server = "localhost", Password = "mario123", Resource = "other", ConnectServer = "127.0.0.1", Port = 5222 };
+            bool seen = false;
+            other.OnPresence += (s, p) => { if (p.From.User == "luigi" && p.Type == PresenceType.available) seen = true; };
+            other.OnLogin += s => other.PresenceManager.Subscribe(new Jid("luigi@localhost"));
+            other.Open();
+            Assert.True(Pump(() => seen && luigi.Authenticated));
+            other.Close();
             form = new SIPPhoneForm();
             form.Show();
             XmppClientConnection mario = Get<XmppClientConnection>(form, "XmppCon");
             Assert.True(Pump(() => mario.Authenticated && luigi.Authenticated));
             return mario;
+        }
+
+        [Fact]
+        public void OnlineContactShowsOnlineAfterTheChatLoginAtStart()
+        {
+            StartIM();
+            agsXMPP.ui.roster.RosterControl roster = Get<agsXMPP.ui.roster.RosterControl>(form, "rosterControl");
+            Assert.True(Pump(() => roster.GetRosterItem(new Jid("luigi@localhost")) is agsXMPP.ui.roster.RosterNode node && node.Presence != null));
+            Assert.EndsWith("(online)", roster.GetRosterItem(new Jid("luigi@localhost")).Text);
         }
 
         [Fact]
@@ -477,6 +495,7 @@ namespace IxveLix.Tests
             Handler("button1_Click_4");
             agsXMPP.ui.roster.RosterControl roster = Get<agsXMPP.ui.roster.RosterControl>(form, "rosterControl");
             Assert.True(Pump(() => roster.GetRosterItem(new Jid("luigi@localhost")) is agsXMPP.ui.roster.RosterNode node && node.RosterItem.Name == "Luigi Verdi"));
+            Assert.Equal("Luigi Verdi (online)", roster.GetRosterItem(new Jid("luigi@localhost")).Text);
             roster.SelectedNode = roster.GetRosterItem(new Jid("luigi@localhost"));
             Answer("Group", "Work");
             Handler("moveToolStripMenuItem_Click");
