@@ -134,6 +134,8 @@ namespace IxveLix
 
             Pen penShape = new Pen(System.Drawing.Color.LightSteelBlue, 2.0f);
             g.DrawRectangle(penShape, rect);
+            buttonBrush.Dispose();
+            penShape.Dispose();
         }
     }
 }

@@ -8,24 +8,27 @@ namespace IxveLix
 {
     /// <summary>
     /// Shows a page of the PBX web applications (voicemail, calls panel, fax and SMS reports) as
-    /// plain text, read from the address it is given; the whole page can be opened in the
-    /// system's browser. The caller names the page through Titlelabel.
+    /// plain text, read from the address it is given with the user's login posted in the request
+    /// body, so the password is never part of the address; the page can be opened in the
+    /// system's browser, where the PBX asks for the login. The caller names the page through
+    /// Titlelabel.
     /// </summary>
     public partial class POForm : Form
     {
         private string url;
 
-        public POForm(string url)
+        public POForm(string url, string username, string password)
         {
             InitializeComponent();
             this.url = url;
             WebClient client = new WebClient();
             client.Encoding = System.Text.Encoding.UTF8;
-            client.DownloadStringCompleted += client_DownloadStringCompleted;
-            client.DownloadStringAsync(new Uri(url));
+            client.Headers[HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+            client.UploadStringCompleted += client_UploadStringCompleted;
+            client.UploadStringAsync(new Uri(url), "POST", "auth_username=" + Uri.EscapeDataString(username) + "&auth_password=" + Uri.EscapeDataString(password));
         }
 
-        private void client_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
+        private void client_UploadStringCompleted(object sender, UploadStringCompletedEventArgs e)
         {
             if (IsDisposed)
             {

@@ -65,6 +65,7 @@ namespace IxveLix
                 // through instead of blocking it.
                 canClose = true;
                 this.Close();
+                return;
             }
 
                 // Line ids run from 1 to 6 and match the button Tags set below; lineBtn_Click
@@ -91,19 +92,23 @@ namespace IxveLix
                     try
                     {
                         LoginDemoNGForm loginform = new LoginDemoNGForm();
-                        // Any result other than OK shows the login error and closes the form, but
-                        // the rest of this Load method still runs after Close returns.
+                        // Any result other than OK shows the login error and closes the form.
                         if (loginform.ShowDialog() != DialogResult.OK)
                         {
                             MessageBox.Show(resMan.GetString("LoginError"), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                            canClose = true;
                             this.Close();
+                            return;
                         }
                     }
                     catch (Exception ex)
                     {
-                        // A failure inside the version 6 demo login is only logged, and loading
-                        // carries on as if the login had gone through.
+                        // A failure inside the version 6 demo login is a failed login too.
                         LOG.Error(ex.Message, ex);
+                        MessageBox.Show(resMan.GetString("LoginError"), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        canClose = true;
+                        this.Close();
+                        return;
                     }
                 }
                 else
@@ -116,11 +121,13 @@ namespace IxveLix
                         if (result == DialogResult.Abort)
                         {
                             closeApp();
+                            return;
                         }
                         else
                         {
                             MessageBox.Show(resMan.GetString("LoginError"), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                            closeApp();
+                           return;
                         }
                 }
                 
@@ -279,7 +286,7 @@ namespace IxveLix
                         closeApp();
                     }
                     else closeApp();
-
+                    return;
                 }
                 else
                 {

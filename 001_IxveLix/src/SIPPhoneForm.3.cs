@@ -1148,8 +1148,8 @@ namespace IxveLix
                 {
                     try
                     {
-                        ixriRia.SessionService session = new ixriRia.SessionService(Settings.Instance.IP, false);
-                        token = session.login(Settings.Instance.Username, Settings.Instance.Password, Settings.Instance.Domain, "Ydin.user", null, "Europe/Berlin");
+                        ixriRia.SessionService session = new ixriRia.SessionService(ip, false);
+                        token = session.login(username, password, Settings.Instance.Domain, "Ydin.user", null, "Europe/Berlin");
                         currentToken = token;
                         if (token == null)
                         {
@@ -1201,6 +1201,8 @@ namespace IxveLix
 
             Pen pen = new Pen(Color.LightSteelBlue, 2.0f);
             g.DrawRectangle(pen, rectBounds);
+            backColorBrush.Dispose();
+            pen.Dispose();
         }
 
         private void groupBoxLines_Paint(object sender, PaintEventArgs e)
@@ -1222,6 +1224,7 @@ namespace IxveLix
                 Color.Silver,
                 Color.White,
                 LinearGradientMode.ForwardDiagonal);
+            backColorBrush.Dispose();
         }
 
         private void toolStrip_Paint(object sender, PaintEventArgs e)

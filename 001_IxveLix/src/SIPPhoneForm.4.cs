@@ -32,7 +32,7 @@ namespace IxveLix
 
             LinearGradientBrush b = new LinearGradientBrush(r,
                 Color.Silver, Color.White, LinearGradientMode.ForwardDiagonal);
-            
+            b.Dispose();
         }
 
         /// <summary>
@@ -596,7 +596,8 @@ namespace IxveLix
             }
             catch (Exception ex)
             {
-
+                LOG.Error(ex.Message, ex);
+                MessageBox.Show(ex.Message, "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
         }
@@ -849,12 +850,13 @@ namespace IxveLix
 
 
                     // WM_NCHITTEST packs screen coordinates into LParam: the low 16 bits hold X
-                    // and the high 16 bits hold Y. For example, LParam 0x00C80064 gives X = 100
+                    // and the high 16 bits hold Y, each signed (negative on a screen left of or
+                    // above the primary one). For example, LParam 0x00C80064 gives X = 100
                     // and Y = 200. Both are screen coordinates, so they must be converted to
                     // client coordinates before they are compared with the caption height or the
                     // client size.
-                    Point pos = new Point(m.LParam.ToInt32() & 0xffff,
-                        m.LParam.ToInt32() >> 16);
+                    Point pos = new Point((short)(m.LParam.ToInt64() & 0xffff),
+                        (short)((m.LParam.ToInt64() >> 16) & 0xffff));
                     pos = this.PointToClient(pos);
                     if (pos.Y < cCaption)
                     {
@@ -934,11 +936,11 @@ namespace IxveLix
 
             if (iData.GetDataPresent(DataFormats.Rtf))
             {
-                // When RTF is present, the RTF markup itself is read, not the plain text. That
-                // markup rarely reduces to a plain number.
+                // When RTF comes with plain text, the plain text is read: RTF markup rarely
+                // reduces to a plain number.
                 dato = ((string)(iData.GetData(DataFormats.Rtf)));
                 if (iData.GetDataPresent(DataFormats.Text))
-                { format = "RTF"; }
+                { format = "RTF"; dato = ((string)(iData.GetData(DataFormats.Text))); }
             }
             else
             {

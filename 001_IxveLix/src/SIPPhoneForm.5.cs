@@ -48,7 +48,12 @@ namespace IxveLix {
                 if (FaxRecipientsdataGridView.Rows.Count >= 1)
                 {
                     this.Cursor = Cursors.WaitCursor;                  
-                    sendFax();
+                    // A fax that was not sent keeps its recipients, note and document.
+                    if (!sendFax())
+                    {
+                        this.Cursor = Cursors.Arrow;
+                        return;
+                    }
                     FaxRecipientsdataGridView.Rows.Clear();
                     faxNotatextBox.Text = "";
                     faxpathfiletextBox.Text = "";
@@ -79,19 +84,19 @@ namespace IxveLix {
 
         
 
-        private void sendFax()
+        private bool sendFax()
         {
             if (Settings.Instance.OrchestraVS.Equals("5"))
             {
-                sendFaxToOrchestra5();
+                return sendFaxToOrchestra5();
             }
             else
             {
-                sendFaxToOrchestraYdin();
+                return sendFaxToOrchestraYdin();
             }
         }
 
-        private void sendFaxToOrchestra5()
+        private bool sendFaxToOrchestra5()
         {
             try{
 
@@ -103,13 +108,14 @@ namespace IxveLix {
             else
             {
                 MessageBox.Show(resMan.GetString("FaxDocumentNotValid"), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                return;
+                return false;
             }
 
             string fileName = BuildFileName();
             string fileTxt = fileName + ".txt";
 
             string filePath = CreateFileConfig(fileTxt);
+            if (filePath == null) return false;
             string filePS = fileName + ".ps";
 
             VSUtilityDll.FTP.FTPClient ftpClient = new VSUtilityDll.FTP.FTPClient(Settings.Instance.IP, "12345", Settings.Instance.Username, Settings.Instance.Password);
@@ -118,14 +124,17 @@ namespace IxveLix {
             this.Cursor = Cursors.Arrow;
             MessageBox.Show(resMan.GetString("FaxSent"), "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Information);
             if (File.Exists(filePath)) File.Delete(filePath);
+            return true;
             }
             catch (Exception ex)
             {
                 LOG.Error(ex.Message, ex);
+                MessageBox.Show(resMan.GetString("FaxNotSent") + " \n" + ex.Message, "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return false;
             }
         }
 
-        private void sendFaxToOrchestraYdin()
+        private bool sendFaxToOrchestraYdin()
         {
             String url = "http://" + Settings.Instance.IP + "/upload/fax/send";
             NameValueCollection form;
@@ -172,6 +181,7 @@ namespace IxveLix {
                         MessageBox.Show(resMan.GetString("FaxNotSent")+" \n"+resp.message, "IxveLix", MessageBoxButtons.OK, MessageBoxIcon.Error); 
                     }
                 }
+                return resp.success;
             }
             catch (Exception ex)
             {
@@ -188,6 +198,7 @@ namespace IxveLix {
                      
                 }
                 this.Cursor = Cursors.Arrow;
+                return false;
             }
 
         }
@@ -206,7 +217,6 @@ namespace IxveLix {
             try
             {
                 string path = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\LANVAVO" + "\\" + nameFile;
-                StreamWriter sw = new StreamWriter(path);
 
                 String USERFASERVER = "";
                 String PASSWORD = "";
@@ -220,6 +230,7 @@ namespace IxveLix {
                            + faxNotatextBox.Text;
 
 
+                StreamWriter sw = new StreamWriter(path);
                 sw.Write(ORDINEDIINVIO);
 
                 sw.Close();
@@ -372,10 +383,8 @@ namespace IxveLix {
                 {
 
 
-                    string URLRead = "https://" + Settings.Instance.IP + "/start.php?auth_username="
-                            + Settings.Instance.Username + "&auth_password="
-                           + Settings.Instance.Password + "&skin=outlook&MID=VSLiveCalls&action=pro";
-                    POForm op = new POForm(URLRead);
+                    string URLRead = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSLiveCalls&action=pro";
+                    POForm op = new POForm(URLRead, Settings.Instance.Username, Settings.Instance.Password);
                     op.Titlelabel.Text = "Pannello Chiamate";
                     op.Show();
                 }
@@ -437,15 +446,13 @@ namespace IxveLix {
         {
             if (CheckPermission(19))
             {
-                string URLSMS = "https://" + Settings.Instance.IP + "/start.php?auth_username="
-                            + Settings.Instance.Username + "&auth_password="
-                           + Settings.Instance.Password + "&skin=outlook&MID=VSFAX&action=fetch";
+                string URLSMS = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSFAX&action=fetch";
 
 
 
 
 
-                POForm op = new POForm(URLSMS);
+                POForm op = new POForm(URLSMS, Settings.Instance.Username, Settings.Instance.Password);
                 op.Titlelabel.Text = "Report FAX";
                 op.Show();
             }
@@ -460,11 +467,9 @@ namespace IxveLix {
         {
             if (CheckPermission(17))
             {
-                string URLSMS = "https://" + Settings.Instance.IP + "/start.php?auth_username="
-                            + Settings.Instance.Username + "&auth_password="
-                           + Settings.Instance.Password + "&skin=outlook&MID=VSSMS&action=readSMSOut";
+                string URLSMS = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSSMS&action=readSMSOut";
 
-                POForm op = new POForm(URLSMS);
+                POForm op = new POForm(URLSMS, Settings.Instance.Username, Settings.Instance.Password);
                 op.Titlelabel.Text = "Report SMS";
                 op.Show();
             }
@@ -478,14 +483,12 @@ namespace IxveLix {
         {
             if (CheckPermission(17))
             {
-                string URLSMS = "https://" + Settings.Instance.IP + "/start.php?auth_username="
-                            + Settings.Instance.Username + "&auth_password="
-                           + Settings.Instance.Password + "&skin=outlook&MID=VSSMS&action=readSMSIn";
+                string URLSMS = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSSMS&action=readSMSIn";
 
 
 
 
-                POForm op = new POForm(URLSMS);
+                POForm op = new POForm(URLSMS, Settings.Instance.Username, Settings.Instance.Password);
                 op.Titlelabel.Text = "Report SMS";
                 op.Show();
 
@@ -505,10 +508,8 @@ namespace IxveLix {
         {
             bool visible = false;
 
-            string URL = "https://" + Settings.Instance.IP + "/start.php?auth_username="
-                    + Settings.Instance.Username + "&auth_password="
-                   + Settings.Instance.Password + "&skin=outlook&MID=VSVoiceMailManagement&action=fetch";
-            POForm op = new POForm(URL);
+            string URL = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSVoiceMailManagement&action=fetch";
+            POForm op = new POForm(URL, Settings.Instance.Username, Settings.Instance.Password);
             op.Titlelabel.Text = "Voicemail";
             op.Show();
         }

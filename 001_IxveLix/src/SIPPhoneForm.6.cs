@@ -624,11 +624,9 @@ namespace IxveLix
         {
             if (CheckPermission((int)SectionsResource.FaxRead))
             {
-                var url = "https://" + Settings.Instance.IP + "/start.php?auth_username=" + Settings.Instance.Username +
-                          "&auth_password=" + Settings.Instance.Password +
-                          "&skin=outlook&MID=VSFAX&action=fetch";
+                var url = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSFAX&action=fetch";
 
-                var form = new POForm(url);
+                var form = new POForm(url, Settings.Instance.Username, Settings.Instance.Password);
                 form.Titlelabel.Text = "Report FAX";
                 form.Show();
             }
@@ -643,11 +641,9 @@ namespace IxveLix
         {
             if (CheckPermission((int) SectionsResource.SmsRead))
             {
-                string url = "https://" + Settings.Instance.IP + "/start.php?auth_username=" + Settings.Instance.Username +
-                             "&auth_password=" + Settings.Instance.Password +
-                             "&skin=outlook&MID=VSSMS&action=readSMSOut";
+                string url = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSSMS&action=readSMSOut";
 
-                var form = new POForm(url);
+                var form = new POForm(url, Settings.Instance.Username, Settings.Instance.Password);
                 form.Titlelabel.Text = "Report SMS";
                 form.Show();
             }
@@ -661,12 +657,10 @@ namespace IxveLix
         {
             if (CheckPermission((int)SectionsResource.SmsRead))
             {
-                string url = "https://" + Settings.Instance.IP + "/start.php?auth_username=" + Settings.Instance.Username +
-                             "&auth_password=" + Settings.Instance.Password +
-                             "&skin=outlook&MID=VSSMS&action=readSMSIn";
+                string url = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSSMS&action=readSMSIn";
 
 
-                var form = new POForm(url);
+                var form = new POForm(url, Settings.Instance.Username, Settings.Instance.Password);
                 form.Titlelabel.Text = "Report SMS";
                 form.Show();
             }

@@ -331,8 +331,8 @@ namespace IxveLix
                 videoCallMenuItem.Visible = false;
                 callMenuItem.Visible = false;
             }
-            // Visibility follows the last entry in the loop. An entry without an extension after
-            // one with an extension hides both menus even though submenu items were added.
+            // An entry without an extension hides both menus only while no submenu item has been
+            // added.
             foreach (User ur in urs)
             {
                 if (ur != null && ur.Exten != null && !ur.Exten.Equals("0"))
@@ -354,7 +354,7 @@ namespace IxveLix
                     ti.Click += new EventHandler(call_Click);
                     videoCallMenuItem.DropDown.Items.Add(ti);
                 }
-                else
+                else if (callMenuItem.DropDown.Items.Count == 0)
                 {
                     videoCallMenuItem.Visible = false;
                     callMenuItem.Visible = false;
@@ -371,13 +371,15 @@ namespace IxveLix
         public void AddContextMenuToCallsPanel(string username, System.Windows.Point p)
         {
             contextMenuStripCallButton.Items.Clear();
+            // On "5" the legacy Users service fills the cache first, so the fallback below, with
+            // the "6" services, runs only on "6".
+            if (!Settings.Instance.OrchestraVS.Equals("6"))
+                getItemNumbers(username);
             
             List<User> urs = rosterUsers.FindAll(delegate(User u)
             {
                 return u.Username.Equals(username);
             });
-             // The fallback below always uses the OrchestraVS "6" services, whatever the
-             // configured value.
              if (urs != null && urs.Count > 0)
             {
                 foreach (User ur in urs)
@@ -729,15 +731,14 @@ namespace IxveLix
             {
                 if (r == DialogResult.Yes)
                 {
-                    openFileDialog1.ShowDialog();
-                    // A cancelled dialog leaves FileName as the last choice or "", so a cancel
-                    // after an earlier pick re-applies that file.
-                    if (!openFileDialog1.FileName.Equals(""))
+                    // A cancelled dialog applies nothing, not even an earlier pick.
+                    if (openFileDialog1.ShowDialog() == DialogResult.OK && !openFileDialog1.FileName.Equals(""))
                     {
                         if (File.Exists(openFileDialog1.FileName))
                         {
                             Image img = Image.FromFile(openFileDialog1.FileName);
                             Image smallImg = ResizeImage(img, new Size(48, 48),true);
+                            img.Dispose();
                             ImageFormat imageFormat = getImageFormat(openFileDialog1.FileName);
                                 // The extension check runs after the image is already loaded and
                                 // resized; an unsupported extension only stops the display, save

@@ -94,12 +94,13 @@ namespace IxveLix
 
 
         /// <summary>
-        /// File.Create truncates any existing file at cfgFileName to zero length. The FileStream it
-        /// returns is never closed here, so the file stays open until the stream is finalized.
+        /// File.Create truncates any existing file at cfgFileName to zero length; the stream it
+        /// returns is closed at once, so the file is free for later opens.
         /// </summary>
         private void CreateSettingsFile()
         {
             FileStream fs= File.Create(cfgFileName);
+            fs.Close();
         }
 
         /// <summary>

@@ -76,6 +76,7 @@ namespace IxveLix
               LinearGradientMode.Vertical);
 
             g.FillRectangle(buttonBrush, rect);
+            buttonBrush.Dispose();
         }
 
         private void buttonClose_Click(object sender, EventArgs e)
@@ -95,12 +96,13 @@ namespace IxveLix
         protected override void WndProc(ref Message m)
         {
             // 0x84 is WM_NCHITTEST. LParam holds the cursor's screen position, x in the low 16
-            // bits and y in the high 16. Points above cCaption report HTCAPTION so the OS drags
+            // bits and y in the high 16, each signed (negative left of or above the primary
+            // screen). Points above cCaption report HTCAPTION so the OS drags
             // this borderless window, and the bottom-right cGrip square reports HTBOTTOMRIGHT so
             // it can be resized.
             if (m.Msg == 0x84)
             {
-                Point p = new Point(m.LParam.ToInt32() & 0xffff, m.LParam.ToInt32() >> 16);
+                Point p = new Point((short)(m.LParam.ToInt64() & 0xffff), (short)((m.LParam.ToInt64() >> 16) & 0xffff));
                 p = this.PointToClient(p);
                 if (p.Y < cCaption)
                 {

@@ -1,5 +1,5 @@
 // Stand-in for the PBX's web applications (start.php, as the app opens them): plain HTML pages of the
-// seed data, for the user and password in the address: see README.
+// seed data, for the user and password posted with the request (a login form when there are none): see README.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -18,9 +18,11 @@ namespace PbxServer
 			this.data = data;
 		}
 
-		// start.php?auth_username=&auth_password=&MID=&action=
+		// start.php?MID=&action=, with auth_username and auth_password in the posted form.
 		public string Start(Req req)
 		{
+			if (req["auth_username"] == null)
+				return Html("Login", "<form method=\"post\"><input name=\"auth_username\"> <input name=\"auth_password\" type=\"password\"> <input type=\"submit\" value=\"Login\"></form>");
 			string token = data.Login(req["auth_username"], req["auth_password"]);
 			if (token == null)
 				return Html("Login failed", "Wrong user name or password.");

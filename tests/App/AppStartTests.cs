@@ -146,6 +146,32 @@ namespace IxveLix.Tests
         }
 
         [Fact]
+        public void CancelledLoginClosesTheAppWithoutRegistering()
+        {
+            Settings.Instance.AutoLogin = false;
+            Settings.Instance.Save();
+            BogheCore.Services.ISipService sip = BogheCore.Services.Win32ServiceManager.SharedManager.SipService;
+            sip.UnRegister();
+            System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer { Interval = 100 };
+            cancel.Tick += delegate
+            {
+                LoginForm login = Application.OpenForms.OfType<LoginForm>().FirstOrDefault();
+                if (login != null)
+                {
+                    cancel.Stop();
+                    ((Button)login.Controls.Find("buttonCancel", true)[0]).PerformClick();
+                }
+            };
+            cancel.Start();
+            form = new SIPPhoneForm(true);
+            form.Show();
+            FormsTests.Pump(() => sip.IsRegistered, 2);
+            cancel.Dispose();
+            Assert.False(sip.IsRegistered);
+            Assert.False(form.Visible);
+        }
+
+        [Fact]
         public void DisplayNameSavedInSettingsShowsInTheStatus()
         {
             form = new SIPPhoneForm();
@@ -153,6 +179,8 @@ namespace IxveLix.Tests
             BogheCore.Services.Win32ServiceManager.SharedManager.ConfigurationService.Set(BogheCore.Model.Configuration.ConfFolder.CONFIGURATION_ENTRY_IDENTITY,
                 BogheCore.Model.Configuration.ConfEntry.IDENTITY_DISPLAY_NAME, "Luigi Verdi");
             Assert.Equal("Luigi Verdi", Field<Label>(form, "statuslabel").Text);
+            // The settings file made at start is closed again, so it can be opened for writing.
+            File.Open(Path.Combine(home, "IxveLix.cfg"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Close();
         }
 
         [Theory]

@@ -336,7 +336,17 @@ namespace IxveLix.Tests
             CallPopupForm popup = Application.OpenForms.OfType<CallPopupForm>().FirstOrDefault();
             Assert.Equal(copyAndCall, popup != null);
             if (copyAndCall)
+            {
                 Assert.Equal("00390551234567", C<Label>(popup, "labelNumber").Text);
+                popup.Close();
+                // Copied from a rich-text program: RTF and plain text; the plain text is the number.
+                DataObject rich = new DataObject();
+                rich.SetData(DataFormats.Rtf, @"{\rtf1\ansi 055 7654321\par}");
+                rich.SetData(DataFormats.Text, "055 7654321");
+                Clipboard.SetDataObject(rich, true);
+                Pump(() => Application.OpenForms.OfType<CallPopupForm>().Any(), 3);
+                Assert.Equal("0557654321", C<Label>(Application.OpenForms.OfType<CallPopupForm>().Single(), "labelNumber").Text);
+            }
             // An emptied clipboard (its owner quit) is no new text.
             Clipboard.Clear();
             Pump(() => false, 1);

@@ -108,6 +108,39 @@ namespace IxveLix.Tests
         }
 
         [Fact]
+        public void AccountCheckLogsInWithTheGivenAccount()
+        {
+            Assert.False(string.IsNullOrEmpty(form.GetUserToken("mario", "mario123", ip, false)));
+            Assert.Throws<Exception>(() => form.GetUserToken("mario", "wrong", ip, false));
+        }
+
+        [Fact]
+        public void FaxNotSentIsToldAndKeepsTheFormASentOneClearsIt()
+        {
+            DataGridView recipients = Get<DataGridView>("FaxRecipientsdataGridView");
+            ComboBox senders = Get<ComboBox>("FaxSenderscomboBox");
+            Handle("Faxbutton_Click");
+            Assert.True(Until(() => senders.Items.Count > 0));
+            senders.SelectedItem = "0551234567";
+            string document = Path.Combine(home, "offer.pdf");
+            File.WriteAllText(document, "%PDF-1.4 /Type /Page");
+            Get<TextBox>("faxpathfiletextBox").Text = document;
+            Get<TextBox>("faxNumbertextBox").Text = "0554444449";
+            Handle("addfaxnumberbutton_Click");
+            // "5": the fax drop (FTP) refuses a password that the PBX takes.
+            Settings.Instance.OrchestraVS = "5";
+            pbx.Data.Table("users").First(u => (string)u["username"] == "mario")["password"] = "not-the-ftp-one";
+            Settings.Instance.Password = "not-the-ftp-one";
+            Handle("FaxSendbutton_Click");
+            Assert.True(Until(() => messageBoxes == 1));
+            Assert.Equal(1, recipients.Rows.Count);
+            Settings.Instance.OrchestraVS = "6";
+            Handle("FaxSendbutton_Click");
+            Assert.Equal(0, recipients.Rows.Count);
+            Assert.Equal("", Get<TextBox>("faxpathfiletextBox").Text);
+        }
+
+        [Fact]
         public void UpdateCheckOffersTheNewerVersionOfTheEdition()
         {
             UpdateWinApps.UpdateApps.ServerAddress = ip;
@@ -268,9 +301,13 @@ namespace IxveLix.Tests
             int port = PbxFixture.FreePort();
             pbx.StartHttps(port);
             Settings.Instance.IP = "127.0.0.1:" + port;
+            // The password goes in the request body, whole, and never in the page's address.
+            pbx.Data.Table("users").First(u => (string)u["username"] == "mario")["password"] = "m&rio+1";
+            Settings.Instance.Password = "m&rio+1";
             Handle("voicemailToolStripMenuItem_Click");
             POForm page = Application.OpenForms.OfType<POForm>().Single();
             TextBox text = (TextBox)page.Controls.Find("textBoxPage", true)[0];
+            Assert.DoesNotContain("password", (string)typeof(POForm).GetField("url", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(page));
             Assert.Equal("Voicemail", page.Text);
             Assert.True(Until(() => text.Text.Contains("0551111111")), text.Text);
             Assert.DoesNotContain("0557777777", text.Text);   // luigi's
