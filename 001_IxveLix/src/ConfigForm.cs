@@ -369,7 +369,9 @@ namespace IxveLix
                 return;
             }
 
+            Settings.Instance.Load(fileDialog.FileName);
             SetDataToControls();
+            Settings.Reload();
         }
 
         private void buttonSaveToIni_Click(object sender, EventArgs e)
@@ -385,6 +387,7 @@ namespace IxveLix
             }
 
             GetDataFromControls();
+            Settings.Instance.Save(fileDialog.FileName);
         }
 
         /// <summary>
@@ -502,11 +505,15 @@ namespace IxveLix
                 }
                 catch (Exception ex)
                 {
-                    // Only the "NotPbxService" message gets a warning box; any other failure just
-                    // restores the cursor, and the SIP fields keep their old text.
+                    // "NotPbxService" gets the service warning and any other failure a warning with
+                    // its message; the SIP fields keep their old text.
                     if (ex.Message.Equals("NotPbxService"))
                     {
                         System.Windows.Forms.MessageBox.Show("Pbx service not available, check account parameters or ACL settings on PBX", "PBX service error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    }
+                    else
+                    {
+                        System.Windows.Forms.MessageBox.Show(ex.Message, "PBX service error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     this.Cursor = Cursors.Arrow;
 
@@ -563,6 +570,8 @@ namespace IxveLix
                 }
                 catch (Exception)
                 {
+                    System.Windows.Forms.MessageBox.Show("Pbx service not available, check account parameters or ACL settings on PBX", "PBX service error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    this.Cursor = Cursors.Arrow;
                 }
             }
             
@@ -870,9 +879,9 @@ namespace IxveLix
         }
 
         /// <summary>
-        /// Fills the enabled and disabled lists from the stack mask. SetCodecsOrder then clears the
-        /// On lists and refills them from the saved priority string whenever that string is
-        /// non-empty, so the saved order decides what ends up in the On lists.
+        /// Clears and fills the enabled and disabled lists from the stack mask. SetCodecsOrder then
+        /// clears the On lists and refills them from the saved priority string whenever that string
+        /// is non-empty, so the saved order decides what ends up in the On lists.
         /// </summary>
         private void LoadCodecs()
         {
@@ -881,6 +890,11 @@ namespace IxveLix
             // a mask of 3 it gives 0 and it is not.
             this.codecs.ForEach(x => x.IsEnabled = (((int)x.Id & sipService.Codecs) == (int)x.Id));
             this.checkedListAudioCodecBox.Items.Clear();
+            this.checkedListVideoCodecBox.Items.Clear();
+            this.audioOnlistBox.Items.Clear();
+            this.audioOfflistBox.Items.Clear();
+            this.videoOnlistBox.Items.Clear();
+            this.videoOfflistBox.Items.Clear();
 
             foreach (Codec c in codecs)
             {

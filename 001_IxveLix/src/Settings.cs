@@ -73,10 +73,17 @@ namespace IxveLix
             instance = null;
         }
 
-        public void Save()
+        /// <summary>Writes the values to path, or to the settings file when no path is given.</summary>
+        public void Save(string path = null)
         {
             Directory.CreateDirectory(Folder);
-            doc.Save(FilePath);
+            doc.Save(path ?? FilePath);
+        }
+
+        /// <summary>Replaces the loaded values with those of the settings-format file at path.</summary>
+        public void Load(string path)
+        {
+            doc.Load(path);
         }
 
         private string Get(string key)

@@ -357,6 +357,60 @@ namespace IxveLix.Tests
             typeof(ConfigForm).GetMethod("retrievesipaccountbutton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(config, new object[] { null, EventArgs.Empty });
             Assert.Equal("sip201", C<TextBox>(config, "sipPasswordTextBox").Text);
             Assert.Equal("201", C<TextBox>(config, "displaynametextbox").Text);
+
+            // An unreachable PBX is told.
+            Settings.Instance.IP = "127.0.0.1:" + PbxFixture.FreePort();
+            bool told = false;
+            WhenModal("PBX service error", box => { told = true; box.Close(); });
+            typeof(ConfigForm).GetMethod("retrievesipaccountbutton_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(config, new object[] { null, EventArgs.Empty });
+            Assert.True(told);
+        }
+
+        /// <summary>
+        /// Acts on a modal window found by its title, for those of a type the tests cannot name
+        /// (Mono's own file dialogs, message boxes).
+        /// </summary>
+        private static void WhenModal(string title, Action<Form> act)
+        {
+            WhenOpen<Form>(_ =>
+            {
+                Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == title);
+                if (modal != null)
+                    act(modal);
+                return modal != null;
+            });
+        }
+
+        [Fact]
+        public void SettingsAreSavedToAFileAndLoadedFromIt()
+        {
+            form = new SIPPhoneForm(true);
+            form.Show();
+            ConfigForm config = new ConfigForm();
+            config.Show();
+            Action<string, string, string> pick = (button, dialog, file) =>
+            {
+                // Mono's file dialog: its file name box is the editable combo.
+                WhenModal(dialog, d =>
+                {
+                    d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    ((Button)d.AcceptButton).PerformClick();
+                });
+                typeof(ConfigForm).GetMethod(button, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(config, new object[] { null, EventArgs.Empty });
+            };
+            Func<string> codecLists = () => string.Join(",", new[] { "checkedListAudioCodecBox", "checkedListVideoCodecBox", "audioOnlistBox", "audioOfflistBox", "videoOnlistBox", "videoOfflistBox" }
+                .Select(name => C<ListBox>(config, name).Items.Count));
+            string lists = codecLists();
+            string other = Path.Combine(home, "other.ini"), saved = Path.Combine(home, "saved.ini");
+            File.WriteAllText(other, File.ReadAllText(Settings.FilePath).Replace("<jabberid>mario@localhost<", "<jabberid>luigi@localhost<"));
+
+            pick("buttonLoadFromIni_Click", "Open", other);
+            pick("buttonLoadFromIni_Click", "Open", other);
+            Assert.Equal("luigi@localhost", C<TextBox>(config, "JidtextBox").Text);
+            Assert.Equal("mario@localhost", Settings.Instance.JabberID);   // until OK
+            Assert.Equal(lists, codecLists());
+            pick("buttonSaveToIni_Click", "Save As", saved);
+            Assert.Contains("<jabberid>luigi@localhost</jabberid>", File.ReadAllText(saved));
         }
 
         /// <summary>
