@@ -369,21 +369,6 @@ namespace IxveLix.Tests
             Assert.Equal("201", C<TextBox>(config, "displaynametextbox").Text);
         }
 
-        /// <summary>
-        /// Acts on a modal window found by its title, for those of a type the tests cannot name
-        /// (Mono's own file dialogs, message boxes).
-        /// </summary>
-        private static void WhenModal(string title, Action<Form> act)
-        {
-            WhenOpen<Form>(_ =>
-            {
-                Form modal = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == title);
-                if (modal != null)
-                    act(modal);
-                return modal != null;
-            });
-        }
-
         [Fact]
         public void SettingsAreSavedToAFileAndLoadedFromIt()
         {
@@ -393,11 +378,15 @@ namespace IxveLix.Tests
             config.Show();
             Action<string, string, string> pick = (button, dialog, file) =>
             {
-                // Mono's file dialog: its file name box is the editable combo.
-                WhenModal(dialog, d =>
+                // Mono's file dialog, a form of its own found by its title: its file name box is the editable combo.
+                WhenOpen<Form>(_ =>
                 {
+                    Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == dialog);
+                    if (d == null)
+                        return false;
                     d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
                     ((Button)d.AcceptButton).PerformClick();
+                    return true;
                 });
                 typeof(ConfigForm).GetMethod(button, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(config, new object[] { null, EventArgs.Empty });
             };
