@@ -402,6 +402,7 @@ namespace IxveLix
             LinearGradientBrush gb = new LinearGradientBrush(rectangle,
                 Color.LightSteelBlue, Color.LightSteelBlue, LinearGradientMode.Vertical);
             g.FillRectangle(gb, rectangle);
+            gb.Dispose();
         }
 
         private Point diff = new Point();
@@ -448,6 +449,8 @@ namespace IxveLix
             //make a pen and use it to draw a border around the whole form
             Pen pen = new Pen(Color.LightSteelBlue, 2);
             g.DrawRectangle(pen, rectangle);
+            gb.Dispose();
+            pen.Dispose();
         }
 
 
@@ -539,6 +542,7 @@ namespace IxveLix
                     SelectSipAccountForm sipAccountFrm = new SelectSipAccountForm(phonelist, false);
                     DialogResult dr = sipAccountFrm.ShowDialog();
                     SIPAccount account = sipAccountFrm.getSelectedSipAccount();
+                    sipAccountFrm.Dispose();
                     // Fields change only when the picker returns OK with an account selected;
                     // cancelling leaves them as they were.
                     if (dr.Equals(DialogResult.OK))

@@ -1260,6 +1260,7 @@ namespace IxveLix
             Rectangle rectBounds = new Rectangle(0, 0, panel1.Width - 1, panel1.Height - 1);
             Pen pen = new Pen(Color.Gray, 1.0f);
             g.DrawRectangle(pen, rectBounds);
+            pen.Dispose();
         }
 
         private void panel2_Paint(object sender, PaintEventArgs e)
