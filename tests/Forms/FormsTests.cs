@@ -379,12 +379,16 @@ namespace IxveLix.Tests
             Action<string, string, string> pick = (button, dialog, file) =>
             {
                 // Mono's file dialog, a form of its own found by its title: its file name box is the editable combo.
+                // It opens in the folder it last showed (kept in ~/.mono), which may be gone: the file's folder is opened first.
                 WhenOpen<Form>(_ =>
                 {
                     Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Text == dialog);
                     if (d == null)
                         return false;
-                    d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
+                    ComboBox name = d.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                    name.Text = Path.GetDirectoryName(file);
+                    ((Button)d.AcceptButton).PerformClick();
+                    name.Text = file;
                     ((Button)d.AcceptButton).PerformClick();
                     return true;
                 });
