@@ -433,9 +433,9 @@ namespace ixriRia
 
 				var values = dic_numbers.Values;
 
-				foreach (List<TFaxnumber> number in values) {
+				foreach (List<TFaxnumber> list in values) {
 
-					numbers=number;
+					numbers=list;
 
 				}
 				
@@ -749,8 +749,8 @@ namespace ixriRia
 
 				var data=Request.getJsonData(responseFromServer);
 
-				TExtension text=new TExtension();
-				data=Request.sanitize_response(data,text);
+				TExtension extension=new TExtension();
+				data=Request.sanitize_response(data,extension);
 
 				List<TExtension> extensions = JsonConvert.DeserializeObject<List<TExtension>>(data);
 				
@@ -790,8 +790,8 @@ namespace ixriRia
 				
 				var data=Request.getJsonData(responseFromServer);
 				
-				TExtension text=new TExtension();
-				data=Request.sanitize_response(data,text);
+				TExtension extension=new TExtension();
+				data=Request.sanitize_response(data,extension);
 
 
 				List<TExtension> extensions = JsonConvert.DeserializeObject<List<TExtension>>(data);
