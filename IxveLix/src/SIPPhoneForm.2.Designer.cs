@@ -469,8 +469,8 @@ namespace IxveLix
             this.tabControl.ImageList = this.imageList1;
             this.tabControl.Name = "tabControl";
             this.tabControl.SelectedIndex = 0;
-            this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            this.tabControl.TabIndexChanged += new System.EventHandler(this.tabControl1_TabIndexChanged);
+            this.tabControl.SelectedIndexChanged += new System.EventHandler(this.tabControl_SelectedIndexChanged);
+            this.tabControl.TabIndexChanged += new System.EventHandler(this.tabControl_TabIndexChanged);
             // 
             // IMtabPage
             // 
@@ -700,7 +700,7 @@ namespace IxveLix
             this.SMSReportToolStripMenuItem});
             resources.ApplyResources(this.appsToolStripMenuItem, "appsToolStripMenuItem");
             this.appsToolStripMenuItem.Name = "appsToolStripMenuItem";
-            this.appsToolStripMenuItem.Click += new System.EventHandler(this.pannelloOperatoreToolStripMenuItem_Click);
+            this.appsToolStripMenuItem.Click += new System.EventHandler(this.appsToolStripMenuItem_Click);
             // 
             // callsPanelToolStripMenuItem
             // 
@@ -907,7 +907,7 @@ namespace IxveLix
             resources.ApplyResources(this.faxdocumentviewbutton, "faxdocumentviewbutton");
             this.faxdocumentviewbutton.Name = "faxdocumentviewbutton";
             this.faxdocumentviewbutton.UseVisualStyleBackColor = true;
-            this.faxdocumentviewbutton.Click += new System.EventHandler(this.button1_Click_3);
+            this.faxdocumentviewbutton.Click += new System.EventHandler(this.faxdocumentviewbutton_Click);
             // 
             // label6
             // 
@@ -977,7 +977,7 @@ namespace IxveLix
             resources.ApplyResources(this.searchfaxnumbersbutton, "searchfaxnumbersbutton");
             this.searchfaxnumbersbutton.Name = "searchfaxnumbersbutton";
             this.searchfaxnumbersbutton.UseVisualStyleBackColor = true;
-            this.searchfaxnumbersbutton.Click += new System.EventHandler(this.button4_Click_1);
+            this.searchfaxnumbersbutton.Click += new System.EventHandler(this.searchfaxnumbersbutton_Click);
             // 
             // label7
             // 
@@ -1043,7 +1043,7 @@ namespace IxveLix
             this.FdrOutbounddataGridView.RowHeadersVisible = false;
             this.FdrOutbounddataGridView.RowTemplate.Height = 30;
             this.FdrOutbounddataGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.FdrOutbounddataGridView_CellContentClick);
-            this.FdrOutbounddataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.FdrdataGridView_CellFormatting);
+            this.FdrOutbounddataGridView.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.FdrOutbounddataGridView_CellFormatting);
             // 
             // EsitoImage
             // 
@@ -1368,7 +1368,7 @@ namespace IxveLix
             resources.GetString("callTypecomboBox.Items3")});
             resources.ApplyResources(this.callTypecomboBox, "callTypecomboBox");
             this.callTypecomboBox.Name = "callTypecomboBox";
-            this.callTypecomboBox.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.callTypecomboBox.SelectedIndexChanged += new System.EventHandler(this.callTypecomboBox_SelectedIndexChanged);
             // 
             // cdrtextBox
             // 
@@ -1455,7 +1455,7 @@ namespace IxveLix
             this.Videobutton.FlatAppearance.BorderSize = 0;
             this.Videobutton.Name = "Videobutton";
             this.Videobutton.UseVisualStyleBackColor = false;
-            this.Videobutton.Click += new System.EventHandler(this.button4_Click);
+            this.Videobutton.Click += new System.EventHandler(this.Videobutton_Click);
             // 
             // buttonRecord
             // 
@@ -1713,8 +1713,8 @@ namespace IxveLix
             // 
             // backgroundWorkerLoadCalls
             // 
-            this.backgroundWorkerLoadCalls.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorker1_DoWork);
-            this.backgroundWorkerLoadCalls.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorker1_RunWorkerCompleted);
+            this.backgroundWorkerLoadCalls.DoWork += new System.ComponentModel.DoWorkEventHandler(this.backgroundWorkerLoadCalls_DoWork);
+            this.backgroundWorkerLoadCalls.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.backgroundWorkerLoadCalls_RunWorkerCompleted);
             // 
             // backgroundWorkerLoadContacts
             // 
@@ -1803,7 +1803,7 @@ namespace IxveLix
             resources.ApplyResources(this.keypadbutton, "keypadbutton");
             this.keypadbutton.Name = "keypadbutton";
             this.keypadbutton.UseVisualStyleBackColor = false;
-            this.keypadbutton.Click += new System.EventHandler(this.KeyboardtoolStripButton_Click);
+            this.keypadbutton.Click += new System.EventHandler(this.keypadbutton_Click);
             // 
             // resetAddressbutton
             // 
@@ -2067,7 +2067,7 @@ namespace IxveLix
             // 
             this.showonlinetoolStripMenuItem.Name = "showonlinetoolStripMenuItem";
             resources.ApplyResources(this.showonlinetoolStripMenuItem, "showonlinetoolStripMenuItem");
-            this.showonlinetoolStripMenuItem.Click += new System.EventHandler(this.showpnlinetoolStripMenuItem_Click);
+            this.showonlinetoolStripMenuItem.Click += new System.EventHandler(this.showonlinetoolStripMenuItem_Click);
             // 
             // showOfflinetoolStripMenuItem
             // 
@@ -2136,7 +2136,7 @@ namespace IxveLix
             this.addUserRosterbutton.FlatAppearance.BorderSize = 0;
             this.addUserRosterbutton.Name = "addUserRosterbutton";
             this.addUserRosterbutton.UseVisualStyleBackColor = true;
-            this.addUserRosterbutton.Click += new System.EventHandler(this.button1_Click_2);
+            this.addUserRosterbutton.Click += new System.EventHandler(this.addUserRosterbutton_Click);
             // 
             // logoutIMbutton
             // 
@@ -2287,7 +2287,7 @@ namespace IxveLix
             resources.ApplyResources(this.IMbutton, "IMbutton");
             this.IMbutton.Name = "IMbutton";
             this.IMbutton.UseVisualStyleBackColor = false;
-            this.IMbutton.Click += new System.EventHandler(this.button1_Click_4);
+            this.IMbutton.Click += new System.EventHandler(this.IMbutton_Click);
             // 
             // Historypanel
             // 

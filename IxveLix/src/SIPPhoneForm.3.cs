@@ -174,7 +174,7 @@ namespace IxveLix
 
         }
 
-        private void KeyboardtoolStripButton_Click(object sender, EventArgs e)
+        private void keypadbutton_Click(object sender, EventArgs e)
         {
             if (!keyboard.Visible)
                 keyboard.Show();
@@ -628,7 +628,7 @@ namespace IxveLix
             return "-";
         }
 
-        private void tabControl1_TabIndexChanged(object sender, EventArgs e)
+        private void tabControl_TabIndexChanged(object sender, EventArgs e)
         {
         }
 
@@ -636,7 +636,7 @@ namespace IxveLix
         /// Each tab reloads its data every time it is selected, so returning to a tab always sends
         /// a fresh request.
         /// </summary>
-        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        private void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             //fa il refresh quando viene visualizzato 
             TabPage tabSelected = tabControl.SelectedTab;
@@ -719,7 +719,7 @@ namespace IxveLix
             }
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void callTypecomboBox_SelectedIndexChanged(object sender, EventArgs e)
         {
             StartLoadCallGrid(false);
         }

@@ -55,7 +55,7 @@ namespace IxveLix
             Cursor = Cursors.WaitCursor;
 
             // The worker argument layout is fixed: [0] search text, [1] call type index, [2]
-            // fast-window flag. backgroundWorker1_DoWork unpacks these by position and casts each
+            // fast-window flag. backgroundWorkerLoadCalls_DoWork unpacks these by position and casts each
             // one, so the order and types must match.
             object[] param = new object[3];
             if (!fastwindows)
@@ -147,7 +147,7 @@ namespace IxveLix
         }
 
 
-        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        private void backgroundWorkerLoadCalls_DoWork(object sender, DoWorkEventArgs e)
         {
             object[] param = (object[])e.Argument;
 
@@ -171,7 +171,7 @@ namespace IxveLix
             
         }
 
-        private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void backgroundWorkerLoadCalls_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.Cursor = Cursors.Arrow;
 
@@ -383,7 +383,7 @@ namespace IxveLix
 			}
         }
 
-        private void button4_Click(object sender, EventArgs e)
+        private void Videobutton_Click(object sender, EventArgs e)
         {
             if (videoReceivedForm.Visible)
             {

@@ -282,7 +282,7 @@ namespace IxveLix {
 
 
 
-        private void button1_Click_3(object sender, EventArgs e)
+        private void faxdocumentviewbutton_Click(object sender, EventArgs e)
         {
             if (File.Exists(faxpathfiletextBox.Text))
             {
@@ -371,7 +371,7 @@ namespace IxveLix {
         }
 
         #region MenuItem
-        private void pannelloOperatoreToolStripMenuItem_Click(object sender, EventArgs e)
+        private void appsToolStripMenuItem_Click(object sender, EventArgs e)
         {
         }
 

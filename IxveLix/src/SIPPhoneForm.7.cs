@@ -931,7 +931,7 @@ namespace IxveLix
 
         }
 
-        private void showpnlinetoolStripMenuItem_Click(object sender, EventArgs e)
+        private void showonlinetoolStripMenuItem_Click(object sender, EventArgs e)
         {
             WPF.Controls.IMControlPanel wp = (WPF.Controls.IMControlPanel)IMelementHost.Child;
             showonlinetoolStripMenuItem.Image = Properties.Resources.Ok;
@@ -1037,7 +1037,7 @@ namespace IxveLix
         /// Reads columns and rows from FdrOutbounddataGridView whatever grid raised the event, so
         /// it only fits a handler attached to that grid.
         /// </summary>
-        private void FdrdataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        private void FdrOutbounddataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (FdrOutbounddataGridView.Columns[e.ColumnIndex].Name.Equals("EsitoImage"))
             {

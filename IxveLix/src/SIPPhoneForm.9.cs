@@ -45,7 +45,7 @@ namespace IxveLix
             }
         }
 
-        private void button1_Click_4(object sender, EventArgs e)
+        private void IMbutton_Click(object sender, EventArgs e)
         {
             ShowPanel(Impanel, IMbutton);
         }
@@ -337,7 +337,7 @@ namespace IxveLix
             AddRecipient("", faxNumbertextBox, FaxRecipientsdataGridView, "FaxNumberNotValid");
         }
 
-        private void button4_Click_1(object sender, EventArgs e)
+        private void searchfaxnumbersbutton_Click(object sender, EventArgs e)
         {
             ShowContactNumbers(searchfaxnumbersbutton, faxNumbertextBox.Text.Trim(), "Fax", FaxRecipientsdataGridView);
         }
@@ -448,7 +448,7 @@ namespace IxveLix
             ShowFaxDocument(FdrInbounddataGridView, e, "pdfIn");
         }
 
-        /// <summary>The received faxes' icons and tooltips, as FdrdataGridView_CellFormatting gives the sent ones.</summary>
+        /// <summary>The received faxes' icons and tooltips, as FdrOutbounddataGridView_CellFormatting gives the sent ones.</summary>
         private void FdrInbounddataGridView_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             string column = FdrInbounddataGridView.Columns[e.ColumnIndex].Name;
@@ -692,7 +692,7 @@ namespace IxveLix
         }
 
         /// <summary>Adds a contact (its JID) to the roster and asks for its presence.</summary>
-        private void button1_Click_2(object sender, EventArgs e)
+        private void addUserRosterbutton_Click(object sender, EventArgs e)
         {
             string jid = AskText("Jabber ID");
             if (jid == null)

@@ -298,7 +298,7 @@ namespace IxveLix.Tests
             C<Button>(keypad, "DTMF5").PerformClick();
             C<Button>(keypad, "DTFMCanc").PerformClick();
             // The main window's keypad sends on the current line's call too.
-            Handler("KeyboardtoolStripButton_Click");
+            Handler("keypadbutton_Click");
             C<Button>(Get<KeyBoardForm>(form, "keyboard"), "DTMF7").PerformClick();
             Assert.Equal("5#7", Get<BogheCore.Sip.MyAVSession>(form, "avSession").DtmfReceived);
         }
@@ -537,7 +537,7 @@ namespace IxveLix.Tests
             Assert.True(Pump(() => pushed != null && pushed.Name == "Luigi Verdi" && inGroup("Friends")));
 
             // Move to group: the contact selected in the roster (on the IM page) goes to the group typed.
-            Handler("button1_Click_4");
+            Handler("IMbutton_Click");
             agsXMPP.ui.roster.RosterControl roster = Get<agsXMPP.ui.roster.RosterControl>(form, "rosterControl");
             Assert.True(Pump(() => roster.GetRosterItem(new Jid("luigi@localhost")) is agsXMPP.ui.roster.RosterNode node && node.RosterItem.Name == "Luigi Verdi"));
             Assert.Equal("Luigi Verdi (online)", roster.GetRosterItem(new Jid("luigi@localhost")).Text);
