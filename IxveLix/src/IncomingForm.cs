@@ -25,7 +25,7 @@ namespace IxveLix
         private string name;
         private Presence presence;
 
-        public IncomingForm(MyAVSession session, int lineid)
+        public IncomingForm(MyAVSession session, int sessionId)
         {
             InitializeComponent();
             this.session = session;

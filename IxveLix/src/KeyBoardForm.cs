@@ -39,20 +39,20 @@ namespace IxveLix
                 // "*" maps to 10, "#" to 11 and a digit to its own value. The same code goes to
                 // both PlayDTMF and SendDTMF. A tag that is not a number makes Convert throw,
                 // which ends in the message box below.
-                int _char = 0;
+                int tone = 0;
                 if (dtmf.Tag.ToString() == "*")
                 {
                     IxveLix.SIPPhoneForm.sipPhoneRef.soundService.PlayDTMF(10);
-                    _char = 10;
+                    tone = 10;
                 }
                 else if (dtmf.Tag.ToString() == "#")
                 {
                     IxveLix.SIPPhoneForm.sipPhoneRef.soundService.PlayDTMF(11);
-                    _char = 11;
+                    tone = 11;
                 }
                 else
                 {
-                    _char = Convert.ToInt32(dtmf.Tag.ToString());
+                    tone = Convert.ToInt32(dtmf.Tag.ToString());
                     IxveLix.SIPPhoneForm.sipPhoneRef.soundService.PlayDTMF(Convert.ToInt32(dtmf.Tag.ToString()));
                 }
 
@@ -60,7 +60,7 @@ namespace IxveLix
                 // nothing is sent.
                 if (this.currentSession != null)
                 {
-                    currentSession.SendDTMF(_char);
+                    currentSession.SendDTMF(tone);
                 }
 
                 // Appends the tag text itself, so "*" is added, not 10.

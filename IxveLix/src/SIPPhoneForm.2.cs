@@ -407,7 +407,7 @@ namespace IxveLix
 
             LineInfo lnInfo = GetCurLine();
             DisplayConnectionsAll(lnInfo);
-            ChageControlsState(lnInfo);
+            ChangeControlsState(lnInfo);
         }
         /// <summary>
         /// Disables every area except the menu, closes chat and unregisters SIP. Clearing
@@ -686,7 +686,7 @@ namespace IxveLix
                 numberlabel.Text = number;
                 displayMsg("Calling ...");
                 lnInfo.m_bCalling = true;           
-                ChageControlsState(lnInfo);
+                ChangeControlsState(lnInfo);
                 try
                 {
                     if (usbPhone != null)
@@ -742,7 +742,7 @@ namespace IxveLix
                 displayNotifyMsg("Calling...");
 
                 lnInfo.m_bCalling = true;
-                ChageControlsState(lnInfo);
+                ChangeControlsState(lnInfo);
 
             }
             catch (Exception ex)
@@ -930,7 +930,7 @@ namespace IxveLix
                 m_curLineId = lineId;
                 LineInfo lnInfo = GetCurLine();
                 DisplayConnectionsAll(lnInfo);
-                ChageControlsState(lnInfo);
+                ChangeControlsState(lnInfo);
                 
                 // AVSession always follows the selected line, and becomes null when that line has
                 // no session, so hold, transfer and volume act on the line shown.

@@ -48,21 +48,19 @@ namespace IxveLix
         {
             try
             {
-                // The value is read from the local machine hive even though the variable is called
-                // currentUser.
-                RegistryKey currentUser = Registry.LocalMachine;
+                RegistryKey localMachine = Registry.LocalMachine;
                 String path = pathDir;
-                String PbxFramework = VSUtilityDll.Windows.Registry.ReadRegistryValue(currentUser, path, "PbxFramework");
+                String PbxFramework = VSUtilityDll.Windows.Registry.ReadRegistryValue(localMachine, path, "PbxFramework");
                 // The numeric form is not requested here, so what is compared is the text form
                 // with the product prefix and ".vs" suffix removed.
-                string numericCurrent = GetPbxVersion();
+                string currentPbxVersion = GetPbxVersion();
                 //richiedo la versione del pbx
-                if (!String.IsNullOrEmpty(numericCurrent))
+                if (!String.IsNullOrEmpty(currentPbxVersion))
                 {
                     UpdateApps updateApps = new UpdateApps();
                     // The registry value is returned only when the running phone system matches
                     // it; a mismatch gives an empty string, not an exception.
-                    if (updateApps.compareCompatiblePbxVersion(numericCurrent, PbxFramework))
+                    if (updateApps.compareCompatiblePbxVersion(currentPbxVersion, PbxFramework))
                     {
                         return PbxFramework;
                     }

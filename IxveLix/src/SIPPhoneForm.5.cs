@@ -206,9 +206,9 @@ namespace IxveLix {
 
         private String BuildFileName()
         {
-            string macaddress = VSUtilityDll.Network.NetworkInfo.GetMyIP();
-            macaddress = macaddress.Replace(".", "");
-            string fileNameGenerico = macaddress + Utils.GetTimestamp(DateTime.Now).ToString() + "-LanvaVo-Fax-Server";
+            string ipaddress = VSUtilityDll.Network.NetworkInfo.GetMyIP();
+            ipaddress = ipaddress.Replace(".", "");
+            string fileNameGenerico = ipaddress + Utils.GetTimestamp(DateTime.Now).ToString() + "-LanvaVo-Fax-Server";
             return fileNameGenerico;
         }
         #endregion
@@ -446,13 +446,13 @@ namespace IxveLix {
         {
             if (CheckPermission(19))
             {
-                string URLSMS = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSFAX&action=fetch";
+                string URLFAX = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSFAX&action=fetch";
 
 
 
 
 
-                POForm op = new POForm(URLSMS, Settings.Instance.Username, Settings.Instance.Password);
+                POForm op = new POForm(URLFAX, Settings.Instance.Username, Settings.Instance.Password);
                 op.Titlelabel.Text = "Report FAX";
                 op.Show();
             }

@@ -83,7 +83,7 @@ namespace IxveLix
                     {
                         var sess = sessionid;
                         SetCallEstablished(getLineIdBySession(sessionid), sessionid, true);
-                        var ic = incomingWindows.Find(p => p.LineId == sessionid);
+                        var ic = incomingWindows.Find(p => p.SessionId == sessionid);
                         if (null != ic)
                         {
                             ic.Window.Close();
@@ -102,7 +102,7 @@ namespace IxveLix
                         var sess = sessionid;
                         foreach (var ic in incomingWindows)
                         {
-                            var lid = ic.LineId;
+                            var lid = ic.SessionId;
                             if (lid.Equals(sess))
                             {
                                 ic.Window.DialogResult = DialogResult.No;
@@ -260,7 +260,7 @@ namespace IxveLix
             }
             if (lineId == m_curLineId)
             {
-                ChageControlsState(lnInfo);
+                ChangeControlsState(lnInfo);
             }
         }
 
@@ -279,26 +279,26 @@ namespace IxveLix
                     return;
                 }
 
-                var lineid = Convert.ToInt32(session.Id);
-                IncomingForm incomingDisplay = new IncomingForm(session as MyAVSession, lineid);
+                var sessionId = Convert.ToInt32(session.Id);
+                IncomingForm incomingDisplay = new IncomingForm(session as MyAVSession, sessionId);
                 var caller = new IncomingWindow();
                 caller.Window = incomingDisplay;
-                caller.LineId = lineid;
+                caller.SessionId = sessionId;
                 this.incomingWindows.Add(caller);
                 var c = formatCallerId(session.RemotePartyUri);
                 c.Name = session.RemotePartyDisplayName;
-                var x = c.Name + Environment.NewLine + c.Number;
-                incomingDisplay.Caller.Text = x;
+                var callerText = c.Name + Environment.NewLine + c.Number;
+                incomingDisplay.Caller.Text = callerText;
 
-                var jid = getRosterItem(c.Number);
-                var e = (IMControlPanel)IMelementHost.Child;
-                var item = e.GetRosterItem(new Jid(jid));
+                var jid = getRosterJid(c.Number);
+                var imControlPanel = (IMControlPanel)IMelementHost.Child;
+                var item = imControlPanel.GetRosterItem(new Jid(jid));
                 if (item != null)
                 {
-                    incomingDisplay.SetContactInformation(item.Jid, this.XmppCon, item.Name, item.Presence, x);
+                    incomingDisplay.SetContactInformation(item.Jid, this.XmppCon, item.Name, item.Presence, callerText);
                 }
 
-                incomingDisplay.Tag = lineid;
+                incomingDisplay.Tag = sessionId;
 
                 this.TimeLabel.Visible = false;
 
@@ -331,7 +331,7 @@ namespace IxveLix
             }
         }
 
-        private string getRosterItem(string number)
+        private string getRosterJid(string number)
         {
             var item = sipPhoneRef.rosterUsers.Find(p => number.Equals(p.Exten));
             if (item == null)

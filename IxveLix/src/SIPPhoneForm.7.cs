@@ -94,7 +94,7 @@ namespace IxveLix
                                 }
                                 currentAppointmentID = datestartnode.InnerText;
                                 // The earlier presence and status are captured before
-                                // updatePresenceFile changes the combo box and status text.
+                                // updateMyPresence changes the combo box and status text.
                                 // Reversing these lines would save the meeting values as the ones
                                 // to restore.
                                 presenceEarlier = StatusIMcomboBoxI.Text;
@@ -102,7 +102,7 @@ namespace IxveLix
                                 datestartnode = node.SelectSingleNode("presence");
                                 // The status text shown during the meeting is always "Meeting..",
                                 // whatever the event contains.
-                                updatePresenceFile(datestartnode.InnerText, "Meeting..");
+                                updateMyPresence(datestartnode.InnerText, "Meeting..");
 
                             }
                             else  //Meeting Scaduta
@@ -154,7 +154,7 @@ namespace IxveLix
         {
             if (!String.IsNullOrEmpty(presenceEarlier))
             {
-                updatePresenceFile(presenceEarlier, statusEarlier);
+                updateMyPresence(presenceEarlier, statusEarlier);
                 // Clearing the id lets the same appointment switch presence again if it becomes
                 // active later.
                 currentAppointmentID = "";
@@ -168,7 +168,7 @@ namespace IxveLix
         /// </summary>
         /// <param name="presence"></param>
         /// <param name="status"></param>
-        private void updatePresenceFile(string presence,string status="")
+        private void updateMyPresence(string presence,string status="")
         {
             if (XmppCon != null && XmppCon.Authenticated)
             {
@@ -267,11 +267,11 @@ namespace IxveLix
                 {
                     String sip_user_id = lu[0].Id.ToString();
                     List<TExtension> le = extenService.unprivileged_read(this.GetUserToken(), sip_user_id, "", "1", "200", "0");
-                    foreach (TExtension text in le)
+                    foreach (TExtension te in le)
                     {
                         User u = new User();
                         u.Username = username;
-                        u.Exten = text.Number_alias;
+                        u.Exten = te.Number_alias;
                         rosterUsers.Add(u);
                     }
                 }
@@ -574,13 +574,13 @@ namespace IxveLix
                     {
                         String sip_user_id = lu[0].Id.ToString();
                         List<TExtension> le = extenService.unprivileged_read(this.GetUserToken(), sip_user_id, "", "1", "200", "0");
-                        foreach (TExtension text in le)
+                        foreach (TExtension te in le)
                         {
                             User u = new User();
                             u.Username = username;
-                            u.Exten = text.Number_alias;
+                            u.Exten = te.Number_alias;
                             rosterUsers.Add(u);
-                            nnumber.Add(text.Number_alias);
+                            nnumber.Add(te.Number_alias);
                         }
                     }
                     else
@@ -980,8 +980,8 @@ namespace IxveLix
                      username = (string)args.GetValue(0);
                      type = (string)args.GetValue(1);
                 }
-                ixriRia.ReportService userService = new ixriRia.ReportService(Settings.Instance.IP);
-                List<TFdr> faxReports = userService.get_personal_fdrlist(this.GetUserToken(), type, username, "1", "200", "0");
+                ixriRia.ReportService reportService = new ixriRia.ReportService(Settings.Instance.IP);
+                List<TFdr> faxReports = reportService.get_personal_fdrlist(this.GetUserToken(), type, username, "1", "200", "0");
                 e.Result = faxReports;
             }
             catch (System.Net.WebException we)

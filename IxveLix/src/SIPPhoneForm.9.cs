@@ -569,7 +569,7 @@ namespace IxveLix
                 return;
             }
             DndcheckBox.Checked = StatusIMcomboBoxI.SelectedIndex == 4;
-            updatePresenceFile(StatusIMcomboBoxI.Text, ReadStatusMessage(customStatusFile, StatusName()).Message);
+            updateMyPresence(StatusIMcomboBoxI.Text, ReadStatusMessage(customStatusFile, StatusName()).Message);
         }
 
         private void StatusIMcomboBox_SelectedValueChanged(object sender, EventArgs e)
@@ -619,7 +619,7 @@ namespace IxveLix
             {
                 LOG.Error(ex.Message, ex);
             }
-            updatePresenceFile(StatusIMcomboBoxI.Text, statusmessagetextBox.Text);
+            updateMyPresence(StatusIMcomboBoxI.Text, statusmessagetextBox.Text);
         }
 
         /// <summary>Do not disturb, and back to online, through the status list.</summary>

@@ -585,11 +585,11 @@ namespace IxveLix
         }
 
         // Enable/disable form controls according to lines states
-        private void ChageControlsState(LineInfo li)
+        private void ChangeControlsState(LineInfo li)
         {
             try
             {
-                ChageLineCaption(li);
+                ChangeLineCaption(li);
                 buttonStartHangupCall.Image = !(li.m_bCallEstablished || li.m_bCalling) ? Resources.PhoneCall : Resources.PhoneHangup;
                 // This overwrites the image set on the previous line, so only avvio and stop are
                 // ever shown.
@@ -673,7 +673,7 @@ namespace IxveLix
             }
         }
 
-        private void ChageLineCaption(LineInfo li)
+        private void ChangeLineCaption(LineInfo li)
         {
 
             PictureBox picLine = getPictureBoxLine(li.m_id);

@@ -18,12 +18,12 @@ namespace IxveLix
     }
 
     /// <summary>
-    /// An open incoming-call popup and the id it was opened for.
+    /// An open incoming-call popup and the id of the session it was opened for.
     /// </summary>
     public class IncomingWindow
     {
         public IncomingForm Window { get; set; }
-        public int LineId { get; set; }
+        public int SessionId { get; set; }
     }
 
     /// <summary>
