@@ -233,7 +233,6 @@ namespace IxveLix
         /// </summary>
         private void GetDataFromControls()
         {
-            String s = userPbxtextBox.Text;
             #region Change VS 05-10-2012
             // On version "5" the PBX user box holds only the user name. On other versions it holds
             // user@domain, which SetDataToControls builds for version "6".
@@ -246,7 +245,7 @@ namespace IxveLix
                 // Splits on '@', e.g. "100@dom" stores Username "100" and Domain "dom". Without an
                 // '@', Domain keeps its previous value.
                 char[] del = { '@' };
-                String[] username = s.Split(del);
+                String[] username = userPbxtextBox.Text.Split(del);
                 
                 Settings.Instance.Username = username[0];
                 if (username.Length > 1)

@@ -53,7 +53,7 @@ namespace IxveLix
                 else
                 {
                     tone = Convert.ToInt32(dtmf.Tag.ToString());
-                    IxveLix.SIPPhoneForm.sipPhoneRef.soundService.PlayDTMF(Convert.ToInt32(dtmf.Tag.ToString()));
+                    IxveLix.SIPPhoneForm.sipPhoneRef.soundService.PlayDTMF(tone);
                 }
 
                 // With no session the tone still plays and the character is still appended, but

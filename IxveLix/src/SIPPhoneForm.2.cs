@@ -674,10 +674,9 @@ namespace IxveLix
                 {
                     return;
                 }
-                String selnumber = number;
                 // An empty number returns quietly; a null number throws and falls into the catch
                 // below.
-                if (selnumber.Length == 0)
+                if (number.Length == 0)
                     return;
 
                 messageCallStatuslabel.Visible = true;
@@ -691,7 +690,7 @@ namespace IxveLix
                 {
                     if (usbPhone != null)
                     {
-                            usbPhone.Callout(selnumber);
+                            usbPhone.Callout(number);
                     }
                 }
                 catch(Exception ex)
@@ -729,8 +728,7 @@ namespace IxveLix
                     return;
                 }
 
-                String selnumber = number;
-                if (selnumber.Length == 0)
+                if (number.Length == 0)
                     return;
 
                 messageCallStatuslabel.Visible = true;
@@ -937,9 +935,9 @@ namespace IxveLix
                 AVSession = getSessionByLineId(m_curLineId);
                 if (AVSession != null)
                 {
-                    if (((MySipSession)AVSession).RemotePartyUri != null)
+                    if (AVSession.RemotePartyUri != null)
                     {
-                        numberlabel.Text = formatCallerId(((MySipSession)AVSession).RemotePartyUri).Number;
+                        numberlabel.Text = formatCallerId(AVSession.RemotePartyUri).Number;
                     }
                 }
 
@@ -980,7 +978,7 @@ namespace IxveLix
                 {
                     AVSession.SetVolume(spkVolume.Value);
                 }
-                configurationService.Set(Configuration.ConfFolder.GENERAL, Configuration.ConfEntry.AUDIO_VOLUME_GENERAL, Convert.ToInt32(spkVolume.Value));
+                configurationService.Set(Configuration.ConfFolder.GENERAL, Configuration.ConfEntry.AUDIO_VOLUME_GENERAL, spkVolume.Value);
                 MediaSessionMgr.defaultsSetVolume(spkVolume.Value);
             }
             catch (Exception ex)

@@ -49,8 +49,7 @@ namespace IxveLix
             try
             {
                 RegistryKey localMachine = Registry.LocalMachine;
-                String path = pathDir;
-                String PbxFramework = VSUtilityDll.Windows.Registry.ReadRegistryValue(localMachine, path, "PbxFramework");
+                String PbxFramework = VSUtilityDll.Windows.Registry.ReadRegistryValue(localMachine, pathDir, "PbxFramework");
                 // The numeric form is not requested here, so what is compared is the text form
                 // with the product prefix and ".vs" suffix removed.
                 string currentPbxVersion = GetPbxVersion();
@@ -131,7 +130,7 @@ namespace IxveLix
                         MatchCollection matches = reg.Matches(versione);
                         for (int i = 0; i < matches.Count; i++)
                         {
-                            versioneNuneric += matches[i].Value.ToString();
+                            versioneNuneric += matches[i].Value;
                         }
                         return versioneNuneric;
                     }
@@ -437,11 +436,10 @@ namespace IxveLix
                 else if (Settings.Instance.OrchestraVS.Equals("6"))
                 {
                     ixriRia.PhonebookService phoneBook = new ixriRia.PhonebookService(Settings.Instance.IP, false);
-                    string filterField = search;
                     // The search text is inserted into the filter exactly as typed and wrapped in
                     // wildcards on every field.
-                    string search_filter = "(sn=*" + filterField + "* or givenName=*" + filterField + "* or o=*" + filterField + "* or facsimileTelephoneNumber=*" + filterField + "* or  mobile=*" + filterField + "* or telephoneNumber=*" + filterField + "*)";
-                    if (String.IsNullOrEmpty(filterField))
+                    string search_filter = "(sn=*" + search + "* or givenName=*" + search + "* or o=*" + search + "* or facsimileTelephoneNumber=*" + search + "* or  mobile=*" + search + "* or telephoneNumber=*" + search + "*)";
+                    if (String.IsNullOrEmpty(search))
                     {
                         // With no search text, the filter is replaced by a plain surname wildcard,
                         // so all contacts that have a surname are listed.
@@ -452,10 +450,8 @@ namespace IxveLix
                     {
                         if (contact.TelephoneNumber != null)
                         {
-                            foreach (string phone in contact.TelephoneNumber)
+                            foreach (string number in contact.TelephoneNumber)
                             {
-                                String number = phone;
-
                                 Contacts newRow = new Contacts();
 
                                 string company = "-";
@@ -479,10 +475,8 @@ namespace IxveLix
                         }
                         if (contact.FacsimileTelephoneNumber != null)
                         {
-                            foreach (string phone in contact.FacsimileTelephoneNumber)
+                            foreach (string number in contact.FacsimileTelephoneNumber)
                             {
-                                String number = phone;
-
                                 Contacts newRow = new Contacts();
                                 newRow.NameAndCompany = contact.Sn + " " + contact.GivenName;
                                 newRow.Number = number;
@@ -494,10 +488,8 @@ namespace IxveLix
                         }
                         if (contact.HomePhone != null)
                         {
-                            foreach (string phone in contact.HomePhone)
+                            foreach (string number in contact.HomePhone)
                             {
-                                String number = phone;
-
                                 Contacts newRow = new Contacts();
                                 newRow.NameAndCompany = contact.Sn + " " + contact.GivenName;
                                 newRow.Number = number;
@@ -507,10 +499,8 @@ namespace IxveLix
                         }
                         if (contact.Mobile != null)
                         {
-                            foreach (string phone in contact.Mobile)
+                            foreach (string number in contact.Mobile)
                             {
-                                String number = phone;
-
                                 Contacts newRow = new Contacts();
                                 newRow.NameAndCompany = contact.Sn + " " + contact.GivenName;
                                 newRow.Number = number;
@@ -664,9 +654,8 @@ namespace IxveLix
             // The list is cleared at once, but when the worker is already busy no new load starts,
             // so the combo box stays empty until the running load fills it.
             FaxSenderscomboBox.Items.Clear();
-            BackgroundWorker backgroundWorkerLoad = backgroundWorkerLoadFaxSender;
-            if (!backgroundWorkerLoad.IsBusy)
-                backgroundWorkerLoad.RunWorkerAsync();
+            if (!backgroundWorkerLoadFaxSender.IsBusy)
+                backgroundWorkerLoadFaxSender.RunWorkerAsync();
         }
 
         /**
@@ -685,9 +674,8 @@ namespace IxveLix
          */
         private void LoadFaxReport()
         {
-            BackgroundWorker backgroundWorkerLoad = backgroundWorkerLoadFaxs;
-            if (!backgroundWorkerLoad.IsBusy)
-                backgroundWorkerLoad.RunWorkerAsync();
+            if (!backgroundWorkerLoadFaxs.IsBusy)
+                backgroundWorkerLoadFaxs.RunWorkerAsync();
         }
 
         /// <summary>
@@ -698,22 +686,20 @@ namespace IxveLix
         {
             if (type.Equals("inbound"))
             {
-                BackgroundWorker backgroundWorkerLoad = backgroundWorkerLoadFaxs;
                 // The worker receives the search text at index 0 and the direction at index 1.
                 object[] param = new object[2];
                 param.SetValue(searchFaxIntextBox.Text, 0);
                 param.SetValue("inbound", 1);
-                if (!backgroundWorkerLoad.IsBusy)
-                    backgroundWorkerLoad.RunWorkerAsync(param);
+                if (!backgroundWorkerLoadFaxs.IsBusy)
+                    backgroundWorkerLoadFaxs.RunWorkerAsync(param);
             }
             else if (type.Equals("outbound"))
             {
-                BackgroundWorker backgroundWorkerLoad = backgroundWorkerLoadFaxs;
                 object[] param = new object[2];
                 param.SetValue(searchFaxOuttextBox.Text, 0);
                 param.SetValue("outbound", 1);
-                if (!backgroundWorkerLoad.IsBusy)
-                    backgroundWorkerLoad.RunWorkerAsync(param);
+                if (!backgroundWorkerLoadFaxs.IsBusy)
+                    backgroundWorkerLoadFaxs.RunWorkerAsync(param);
             }
         }
 

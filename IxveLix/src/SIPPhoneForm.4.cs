@@ -887,7 +887,7 @@ namespace IxveLix
                     // cbData is a byte count, and the string is read as UTF-16, so the character
                     // count is cbData / 2. For example, 12 bytes give 6 characters. No terminating
                     // null is expected; the length alone bounds the read.
-                    String command = new String((char*)(void*)(IntPtr)mystr.lpData, 0, mystr.cbData / 2);
+                    String command = new String((char*)(void*)mystr.lpData, 0, mystr.cbData / 2);
 
                     parseCommand(command);
                 }

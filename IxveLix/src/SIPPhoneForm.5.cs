@@ -246,7 +246,7 @@ namespace IxveLix {
                 }
                 else
                 {
-                    MessageBox.Show(ex.Message.ToString(), "CreateFileConfig", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show(ex.Message, "CreateFileConfig", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 return null;
             }
@@ -564,32 +564,32 @@ namespace IxveLix {
             {
                 case RegistrationEventTypes.INPROGRESS:
                     {
-                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "registration_inprogress", Convert.ToInt32(1), resMan.GetString("RegistrationInProgress"));
+                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "registration_inprogress", 1, resMan.GetString("RegistrationInProgress"));
                         break;
                     }
                 case RegistrationEventTypes.UN_INPROGRESS:
                     {
-                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "unregistration_inprogress", Convert.ToInt32(1), "");
+                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "unregistration_inprogress", 1, "");
                         break;
                     }
                 case RegistrationEventTypes.FAILED:
                     {
-                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "registration_nok", Convert.ToInt32(1), "");
+                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "registration_nok", 1, "");
                         break;
                     }
                 case RegistrationEventTypes.SUCCEEDED:
                     {
-                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "registration_ok", Convert.ToInt32(1), "");
+                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "registration_ok", 1, "");
                         break;
                     }
                 case RegistrationEventTypes.UN_FAILED:
                     {
-                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "unregistration_nok", Convert.ToInt32(1), e.Phrase);
+                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "unregistration_nok", 1, e.Phrase);
                         break;
                     }
                 case RegistrationEventTypes.UN_SUCCEEDED:
                     {
-                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "unregistration_ok", Convert.ToInt32(1), e.Phrase);
+                        this.BeginInvoke(new RefreshDisplay(refreshDisplay), "unregistration_ok", 1, e.Phrase);
                         break;
                     }
             }
@@ -607,7 +607,7 @@ namespace IxveLix {
                     {
                         if (sipService.SipStack.State == MySipStack.STACK_STATE.STOPPED)
                         {
-                            try { this.BeginInvoke(new RefreshDisplay(refreshDisplay), "stackstopped", Convert.ToInt32(1), ""); }
+                            try { this.BeginInvoke(new RefreshDisplay(refreshDisplay), "stackstopped", 1, ""); }
                             catch (Exception ex) { LOG.Error(ex.Message, ex); }
                         }
                         break;
@@ -773,7 +773,7 @@ namespace IxveLix {
             {
                 case MessagingEventTypes.FAILURE:
                     {
-                        ((ServiceManager)Win32ServiceManager.SharedManager).Dispatcher.Invoke(new ThreadStart(
+                        Win32ServiceManager.SharedManager.Dispatcher.Invoke(new ThreadStart(
                     delegate
                     {
                     }));

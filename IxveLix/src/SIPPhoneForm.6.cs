@@ -81,7 +81,6 @@ namespace IxveLix
                 case "connected":
                     try
                     {
-                        var sess = sessionid;
                         SetCallEstablished(getLineIdBySession(sessionid), sessionid, true);
                         var ic = incomingWindows.Find(p => p.SessionId == sessionid);
                         if (null != ic)
@@ -99,11 +98,9 @@ namespace IxveLix
                 case "disconnected":
                     try
                     {
-                        var sess = sessionid;
                         foreach (var ic in incomingWindows)
                         {
-                            var lid = ic.SessionId;
-                            if (lid.Equals(sess))
+                            if (ic.SessionId.Equals(sessionid))
                             {
                                 ic.Window.DialogResult = DialogResult.No;
                                 if (!ic.Window.hangup)
@@ -352,9 +349,7 @@ namespace IxveLix
                 case "voicemail":
                     if (notifybody.Contains("Messages-Waiting: yes"))
                     {
-                        var separator = "\n";
-                        var charArray = separator.ToCharArray();
-                        var body = notifybody.Split(charArray);
+                        var body = notifybody.Split('\n');
                         var messagestr = body[2];
 
                         var indx = messagestr.IndexOf(": ");

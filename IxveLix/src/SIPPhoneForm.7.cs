@@ -304,8 +304,7 @@ namespace IxveLix
                 }
             }
 
-            object result = username;
-            e.Result = result;
+            e.Result = username;
         }
 
         /// <summary>
@@ -898,13 +897,11 @@ namespace IxveLix
             {
                 if (preserveAspectRatio)
                 {
-                    int originalWidth1 = image.Width;
-                    int originalHeight1 = image.Height;
-                    float percentWidth = (float)size.Width / (float)originalWidth1;
-                    float percentHeight = (float)size.Height / (float)originalHeight1;
+                    float percentWidth = (float)size.Width / (float)originalWidth;
+                    float percentHeight = (float)size.Height / (float)originalHeight;
                     float percent = percentHeight < percentWidth ? percentHeight : percentWidth;
-                    newWidth = (int)(originalWidth1 * percent);
-                    newHeight = (int)(originalHeight1 * percent);
+                    newWidth = (int)(originalWidth * percent);
+                    newHeight = (int)(originalHeight * percent);
                 }
                 else
                 {
