@@ -20,7 +20,7 @@ namespace IxveLix
 
         private void JoinForm_Load(object sender, EventArgs e)
         {
-            for (int i = 1; i <= 6; ++i)
+            for (int i = 1; i <= SIPPhoneForm.LineCount; ++i)
             {
                 if (i == m_curLineId)
                 {

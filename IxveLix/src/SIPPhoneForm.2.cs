@@ -70,7 +70,7 @@ namespace IxveLix
 
                 // Line ids run from 1 to 6 and match the button Tags set below; lineBtn_Click
                 // casts the Tag straight to int, so every line button needs an int Tag here.
-                for (int i = 1; i <= 6; ++i)
+                for (int i = 1; i <= LineCount; ++i)
                     m_lineConnections.Add(new LineInfo(i));
                 buttonLine1.Tag = 1;
                 buttonLine2.Tag = 2;
@@ -1099,7 +1099,7 @@ namespace IxveLix
             {
                 // Finds the line that owns the timer that fired; only the current line updates the
                 // on-screen label.
-                for (int i = 1; i <= 6; ++i)
+                for (int i = 1; i <= LineCount; ++i)
                 {
                     LineInfo lnInfo = GetLine(i);
                     if (sender == lnInfo.m_callDurationTimer)

@@ -444,7 +444,7 @@ namespace IxveLix {
 
         private void ReportsFaxbutton_Click(object sender, EventArgs e)
         {
-            if (CheckPermission(19))
+            if (CheckPermission((int)SectionsResource.FaxRead))
             {
                 string URLFAX = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSFAX&action=fetch";
 
@@ -465,7 +465,7 @@ namespace IxveLix {
         #region Report SMS
         private void smssentbutton_Click(object sender, EventArgs e)
         {
-            if (CheckPermission(17))
+            if (CheckPermission((int)SectionsResource.SmsRead))
             {
                 string URLSMS = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSSMS&action=readSMSOut";
 
@@ -481,7 +481,7 @@ namespace IxveLix {
 
         private void smsreceivedbutton_Click(object sender, EventArgs e)
         {
-            if (CheckPermission(17))
+            if (CheckPermission((int)SectionsResource.SmsRead))
             {
                 string URLSMS = "https://" + Settings.Instance.IP + "/start.php?skin=outlook&MID=VSSMS&action=readSMSIn";
 
