@@ -10,7 +10,7 @@ using Xunit;
 namespace IxveLix.Tests
 {
     /// <summary>
-    /// The designer-wired handlers of SIPPhoneForm.9.cs on the real main window ("6", Ydin API),
+    /// The designer-wired handlers of SIPPhoneForm.PanelHandlers.cs on the real main window ("6", Ydin API),
     /// against an in-process PBX replacement. The window is not shown, so no login runs.
     /// </summary>
     [Collection("MainWindow")]
